@@ -1,0 +1,8 @@
+namespace Dallatix
+{
+	public enum ByteOrder
+	{ 
+		BIGENDIAN,
+		LITTLEENDIAN
+	}
+}

@@ -1,0 +1,5 @@
+namespace Dallatix.AppBlaster
+{
+	public delegate void DataReceivedHandler(object sender, DataReceivedEventArgs e);
+
+}

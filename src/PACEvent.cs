@@ -1,0 +1,90 @@
+using System;
+using System.Windows.Forms;
+
+namespace Dallatix.AppBlaster
+{
+    /// <summary>
+    /// Wraps one reader event code; the code is what gets saved to the project and shown to the
+    /// user.
+    /// </summary>
+    public class PACEvent
+    {
+        public int Type;
+        /// <summary>
+        /// These values are stored in project files, so renumbering them breaks loading of saved
+        /// projects.
+        /// </summary>
+        public const int EVT_STARTUP = 1;
+        public const int EVT_RESTART = 2;
+        public const int EVT_CARDINVALID = 3;
+        public const int EVT_CARDFOUND = 4;
+        public const int EVT_TIMEOUT = 5;
+        public const int EVT_ONLINE = 6;
+        public const int EVT_OFFLINE = 7;
+        public const int EVT_TAMPER = 8;
+        public const int EVT_FIRMWAREUPDATE = 9;
+        public const int EVT_KEYPRESS = 10;
+        public const int EVT_ENTERKEY = 11;
+        public const int EVT_DELETEKEY = 12;
+        public const int EVT_WAITFORCARDSCAN = 13;
+        public const int EVT_ENTERSMARTCONFIG = 14;
+        public const int EVT_IN1WENTHIGH = 15;
+        public const int EVT_IN1WENTLOW = 16;
+        public const int EVT_IN2WENTHIGH = 17;
+        public const int EVT_IN2WENTLOW = 18;
+        public const int EVT_IN3WENTHIGH = 19;
+        public const int EVT_IN3WENTLOW = 20;
+
+        public PACEvent(int Type)
+        {
+            this.Type = Type;
+        }
+
+        /// <summary>
+        /// Reads the single int that Serialize writes as "Type"; the two must stay in step.
+        /// </summary>
+        public PACEvent(ProjectReader pr)
+        {
+            Type = pr.ReadInt();
+        }
+
+        public void Serialize(ProjectWriter pw)
+        {
+            pw.DescendStructure("OSDPEvent");
+            pw.WriteInt(Type, "Type");
+            pw.AscendStructure();
+        }
+
+        public override string ToString()
+        {
+            // Cases repeat the EVT_ constant values as literals, so a new event needs both a
+            // constant and a case here.
+            switch(Type)
+            {
+                case 1: return "Startup";
+                case 2: return "Restart";
+                case 3: return "Card invalid";
+                case 4: return "Card found";
+                case 5: return "Timeout";
+                case 6: return "Online";
+                case 7: return "Offline";
+                case 8: return "Tamper detect";
+                case 9: return "Firmware update";
+                case 10: return "Key pressed";
+                case 11: return "Enter pressed (#)";
+                case 12: return "Delete pressed (*)";
+                case 13: return "Wait for card scan";
+                case 14: return "Start smart config";
+                case 15: return "IN1 went high";
+                case 16: return "IN1 went low";
+                case 17: return "IN2 went high";
+                case 18: return "IN2 went low";
+                case 19: return "IN3 went high";
+                case 20: return "IN3 went low";
+
+            }
+            // Any code outside 1 to 20 shows as "Unknown" rather than failing.
+            return "Unknown";
+        }       
+    }
+}

@@ -1,0 +1,21 @@
+namespace Dallatix.AppBlaster
+{
+    /// <summary>
+    /// LED number. Equals is not overridden, so instances compare by reference.
+    /// </summary>
+    public class PACLEDID
+    {
+        public int Value;
+
+        public PACLEDID(int Value)
+        {
+            this.Value = Value;
+        }
+
+        public override string ToString()
+        {
+            string Result = string.Format("{0}", this.Value);
+            return Result;
+        }
+    }
+}
