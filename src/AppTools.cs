@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
-using TWN4;
+using static Dallatix.TWN4;
 
 namespace Dallatix.AppBlaster {
 	public class AppTools

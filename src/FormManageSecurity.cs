@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using Dallatix.NET;
 
 namespace Dallatix.AppBlaster
 {
@@ -30,7 +29,7 @@ namespace Dallatix.AppBlaster
         {
             InitializeComponent();
 
-            Log = new NET.Logger();
+            Log = new Logger();
             lblMessages = new ListBoxLogger(lbMessages);
             Log.AddLogger(lblMessages);
             

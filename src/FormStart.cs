@@ -1,5 +1,3 @@
-using Dallatix.NET;
-using Dallatix.TWN4Tools;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,4 +1,3 @@
-using FireflyAPI;
 using System;
 using System.IO;
 using System.Windows.Forms;

@@ -524,6 +524,7 @@ public class ProjectReader: ByteStreamReader, IDisposable
       }
     }
     byte[] Encrypted = ReadBytes((int)(s.Length - s.Position));
+    s.Close();
     Aes myAes = Aes.Create();
     myAes.Key = Key;
     myAes.IV = Tools.FillBytes((byte)0, 16);
