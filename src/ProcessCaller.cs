@@ -47,7 +47,8 @@ public class ProcessCaller: AsyncOperation
     protected override void DoWork()
     {
         process = new Process();
-        process.StartInfo.FileName = FileName;
+        // Process quotes the file name itself; Mono does not find a program whose name is quoted.
+        process.StartInfo.FileName = FileName.Trim('"');
         process.StartInfo.Arguments = Arguments;
         process.StartInfo.WorkingDirectory = WorkingDirectory;
         process.StartInfo.RedirectStandardOutput = true;
