@@ -630,7 +630,7 @@ namespace Dallatix.AppBlaster {
                 for (int i=0;i<shTagTypeManager.lbActiveTagTypes.Items.Count;i++) 
                 {
                     ConfiguredType el=(ConfiguredType)shTagTypeManager.lbActiveTagTypes.Items[i];
-                    if (el.SheetType == SheetTagMifareClassicWavelynxSEC1.SheetType || el.SheetType == SheetTagMifareClassicWavelynxSEC3.SheetType) 
+                    if (el.SheetType == TagDesc.TYPE_WAVELYNX_MERIDIAN || el.SheetType == TagDesc.TYPE_WAVELYNX_MIFARE2GO) 
                     {
                         WavelynxUsed=true;
                         break;
@@ -643,7 +643,7 @@ namespace Dallatix.AppBlaster {
 				for (int i=0;i<shTagTypeManager.lbActiveTagTypes.Items.Count;i++) 
 				{
 					ConfiguredType el=(ConfiguredType)shTagTypeManager.lbActiveTagTypes.Items[i];
-					if (el.SheetType == SheetTagMifareClassicWavelynxSEC1.SheetType || el.SheetType == SheetTagMifareClassicWavelynxSEC3.SheetType || el.SheetType == SheetTagHIDiClass.SheetType) 
+					if (el.SheetType == TagDesc.TYPE_WAVELYNX_MERIDIAN || el.SheetType == TagDesc.TYPE_WAVELYNX_MIFARE2GO || el.SheetType == TagDesc.TYPE_ICLASS) 
 					{
 						LeafUsed=true;
 						break;

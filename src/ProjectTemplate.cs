@@ -23,7 +23,8 @@ namespace Dallatix.AppBlaster
 
         /// <summary>
         /// Values are stored as int in template and project files, so existing numbers must not be
-        /// renumbered; 5 and 14 are not defined.
+        /// renumbered; 5 and 14 are not defined. TELMERIO_IBEACON, MISABEX and the FENRIVO names are
+        /// other names of existing types.
         /// </summary>
         public enum CustomTypes
         {
@@ -43,6 +44,13 @@ namespace Dallatix.AppBlaster
             PRIMION = 15,
             RINGDALE = 16,
             OTIS_IBEACON = 17,
+            SOLRENO = 18,
+            OBREFEN = 19,
+            FENREVO = 20,
+            TELMERIO_IBEACON = OTIS_IBEACON,
+            MISABEX = PRIMION,
+            FENRIVO_CMFP = NTWARE_CMFP,
+            FENRIVO_KEYBOARD = NTWARE_KEYBOARD,
         }
 
         public class Image

@@ -8,6 +8,7 @@ namespace Dallatix.AppBlaster
 {
   public partial class SheetAppTemplate : UserControl
   {
+    public const int SheetType = 2;
     private FormProject fProject;
 
     private Logger Log;

@@ -15,6 +15,19 @@ namespace Dallatix.AppBlaster
         UIDLengths Lengths;
         int SheetType;
 
+        /// <summary>
+        /// The tag sheet numbers that SheetTagTypeManager.AddType passes in for this class.
+        /// </summary>
+        static class SheetTypes
+        {
+            public const int BLEAdvertise = TagDesc.TYPE_BLE_MODE_BLE_DEMO;
+            public const int BLEAdvertiseSM = TagDesc.TYPE_BLE_MODE_MOBILE_BATCH;
+            public const int BLEUUID = TagDesc.TYPE_BLE_MODE_MOBILE_BATCH_BLE;
+            public const int Supra = TagDesc.TYPE_BLE_MODE_SUPRA_DIRECTKEY;
+            public const int MobileBadgeModeBLE = TagDesc.TYPE_BLE_MODE_MOBILE_BATCH_BLE_PLUS;
+            public const int EncryptedMobileBadge = TagDesc.TYPE_MOBILE_BATCH_MODE_BLE;
+        }
+
         private System.ComponentModel.IContainer components = null;
         private ComboBox cbBitCount;
         private Label label3;

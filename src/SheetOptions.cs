@@ -4,6 +4,7 @@ using System.IO;
 
 namespace Dallatix.AppBlaster {
     public partial class SheetOptions : UserControl {
+        public const int SheetType = 5;
         private FormProject          fProject;
         private Logger               Log;
 
@@ -382,7 +383,7 @@ namespace Dallatix.AppBlaster {
             bw.WriteBool(GetKeyboardSendAlt(), "KeyboardSendAlt");
             bw.WriteBool(GetWatchdog(), "Watchdog");
             // Stored as a byte, not an int; Deserialize must keep reading it with ReadByte.
-            bw.WriteByte(GetUSBSerialnumber(), "USBSerialnumber");
+            bw.WriteByte((byte)GetUSBSerialnumber(), "USBSerialnumber");
             bw.WriteBool(GetUSBRemoteWakeup(), "USBRemoteWakeup");
             bw.WriteInt (GetExecuteApp(), "ExecuteApp");
             bw.WriteInt (GetHostChannel(), "HostChannel");

@@ -6,6 +6,31 @@ namespace Dallatix.AppBlaster
 
     public class SheetPACOptions : TabPagePAC
     {
+        public const int SheetType = 8;
+
+        /// <summary>
+        /// Event types whose handlers GenerateOSDPActions and GenerateWiegandActions emit. They are
+        /// the PACEvent types stored with each handler.
+        /// </summary>
+        public const int ACTION_ONINIT = PACEvent.EVT_STARTUP;
+        public const int ACTION_ONSTART = PACEvent.EVT_RESTART;
+        public const int ACTION_ONFIRSTCARDDETECTED = PACEvent.EVT_CARDFOUND;
+        public const int ACTION_ONLASTCARDLOST = PACEvent.EVT_TIMEOUT;
+        public const int ACTION_ONONLINE = PACEvent.EVT_ONLINE;
+        public const int ACTION_ONOFFLINE = PACEvent.EVT_OFFLINE;
+        public const int ACTION_ONTAMPERDETECTED = PACEvent.EVT_TAMPER;
+        public const int ACTION_ONFIRMWAREUPDATE = PACEvent.EVT_FIRMWAREUPDATE;
+        public const int ACTION_ONKEYIN = PACEvent.EVT_KEYPRESS;
+        public const int ACTION_ONENTERKEY = PACEvent.EVT_ENTERKEY;
+        public const int ACTION_ONDELETEKEY = PACEvent.EVT_DELETEKEY;
+        public const int ACTION_ONENTERSMARTCONFIG = PACEvent.EVT_ENTERSMARTCONFIG;
+        public const int ACTION_ONIN1HIGH = PACEvent.EVT_IN1WENTHIGH;
+        public const int ACTION_ONIN1LOW = PACEvent.EVT_IN1WENTLOW;
+        public const int ACTION_ONIN2HIGH = PACEvent.EVT_IN2WENTHIGH;
+        public const int ACTION_ONIN2LOW = PACEvent.EVT_IN2WENTLOW;
+        public const int ACTION_ONIN3HIGH = PACEvent.EVT_IN3WENTHIGH;
+        public const int ACTION_ONIN3LOW = PACEvent.EVT_IN3WENTLOW;
+
         #region Constructors
 
         public SheetPACOptions(FormProject fProject)

@@ -8,6 +8,7 @@ namespace Dallatix.AppBlaster {
 	/// characters typed as C escape sequences.
 	/// </summary>
 	public class SheetPrefixSuffix : UserControl {
+		public const int SheetType = 3;
 		private FormProject fProject;
 		#region Form Designer	Bereich
 		// Erforderliche Designervariable

@@ -7,6 +7,7 @@ namespace Dallatix.AppBlaster
 {
 	public class SheetSecurity : UserControl
 	{
+		public const int SheetType = 9;
 		FormProject fProject;
 		Logger Log;
 		public SecurityBlock Block;

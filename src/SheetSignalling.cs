@@ -14,6 +14,7 @@ namespace Dallatix.AppBlaster
     /// </summary>
     public class SheetSignalling : UserControl
     {
+        public const int SheetType = 4;
         /// <summary>
         /// Supplies the template type for SetDefault and receives the two accept flags read by
         /// Deserialize.

@@ -13,6 +13,7 @@ namespace Dallatix.AppBlaster
 	/// </summary>
 	public class SheetTagTypeManager : System.Windows.Forms.UserControl
 	{
+		public const int SheetType = 1;
 		private FormProject fProject;
 		private Logger Log;
 		private System.Windows.Forms.Button btRemove;

@@ -12,6 +12,7 @@ namespace Dallatix.AppBlaster
     /// </summary>
     public class SheetVersionInformation : UserControl
     {
+        public const int SheetType = 7;
         private FormProject fProject;
         private int PosY;
         /// <summary>

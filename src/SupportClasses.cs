@@ -97,4 +97,12 @@ namespace Dallatix.AppBlaster {
     }
   }
 
+  /// <summary>
+  /// Type id of the record that ends the sheet records of a project file. FormProject.Serialize
+  /// writes it last, and Deserialize stops reading when it meets it.
+  /// </summary>
+  public class SheetNone {
+    public const int SheetType = 0;
+  }
+
 }

@@ -75,11 +75,15 @@ namespace Dallatix.AppBlaster
             BOPTION = 16384,
             AOPTION = 32768,
             DALLATIX = 65536,
+            PROX = 131072,
+            MOBILE = 262144,
+            WALLET = 524288,
+            SEOS = 1048576,
             /// <summary>
-            /// 131071 is 2^17 - 1. It sets every bit from 1 to 65536, including 256, which no
+            /// 2097151 is 2^21 - 1. It sets every bit from 1 to 1048576, including 256, which no
             /// member uses.
             /// </summary>
-            ALL = 131071
+            ALL = 2097151
         }
 
         /// <summary>

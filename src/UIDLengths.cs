@@ -12,7 +12,7 @@ namespace Dallatix.AppBlaster {
 			Lengths[0] = Length;
 		}
 
-		public UIDLengths(int[] Lengths)
+		public UIDLengths(params int[] Lengths)
 		{
 			this.Lengths = Lengths;
 		}

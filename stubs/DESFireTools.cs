@@ -28,7 +28,7 @@ namespace Dallatix
         /// Busy is the dialog shown while a card job runs; it ends itself when the job's thread
         /// ends, so the job need not tell it.
         /// </summary>
-        public DESFireTools(Logger Log, Form Busy)
+        public DESFireTools(Logger Log, AppBlaster.FormCardAction Busy)
         {
             this.Log = Log;
         }
