@@ -1,51 +1,53 @@
 namespace Dallatix.AppBlaster
 {
     /// <summary>
-    /// Events offered by FormPACEventHandler. Where a PACEvent type names the same event, its
-    /// number is used; the others get numbers of their own after EVT_IN3WENTLOW, which PACEvent
-    /// shows as "Unknown" and the generator does not emit.
+    /// Events offered by FormPACEventHandler. The OSDP list holds twelve of them and the Wiegand
+    /// list sixteen, the events SheetPACOptions generates OSDP and Wiegand handlers for, in PACEvent
+    /// order: the two only in the OSDP list are online and offline, the six only in the Wiegand list
+    /// are the input events.
     /// </summary>
     public static class PACEventType
     {
-        public const int DevicePoweredAndIdle = PACEvent.EVT_STARTUP;
-        public const int CardDataValid = PACEvent.EVT_CARDFOUND;
-        public const int CardRemoved = PACEvent.EVT_TIMEOUT;
+        public const int CardDataValid = PACEvent.EVT_STARTUP;
+        public const int CardInserted = PACEvent.EVT_RESTART;
+        public const int CardRemoved = PACEvent.EVT_CARDFOUND;
+        public const int ConfirmationOk = PACEvent.EVT_TIMEOUT;
+        public const int ConfirmationFailed = PACEvent.EVT_ONLINE;
+        public const int ConfirmationTimeout = PACEvent.EVT_OFFLINE;
+        public const int DevicePoweredAndIdle = PACEvent.EVT_TAMPER;
+        public const int TransponderIdReceived = PACEvent.EVT_FIRMWAREUPDATE;
         public const int KeyReceived = PACEvent.EVT_KEYPRESS;
-        public const int CardInserted = 21;
-        public const int ConfirmationOk = 22;
-        public const int ConfirmationFailed = 23;
-        public const int ConfirmationTimeout = 24;
-        public const int TransponderIdReceived = 25;
-        public const int CardPollError = 26;
-        public const int CardPowerError = 27;
-        public const int CardKxError = 28;
-        public const int AccessGranted = 29;
-        public const int AccessDenied = 30;
-        public const int LogonOk = 31;
-        public const int LogonFailed = 32;
-        public const int LogonTimeout = 33;
-        public const int ConfirmationRequestReceived = 34;
+        public const int CardPollError = PACEvent.EVT_ENTERKEY;
+        public const int CardPowerError = PACEvent.EVT_DELETEKEY;
+        public const int CardKxError = PACEvent.EVT_ENTERSMARTCONFIG;
+        public const int AccessGranted = PACEvent.EVT_IN1WENTHIGH;
+        public const int AccessDenied = PACEvent.EVT_IN1WENTLOW;
+        public const int LogonOk = PACEvent.EVT_IN2WENTHIGH;
+        public const int LogonFailed = PACEvent.EVT_IN2WENTLOW;
+        public const int LogonTimeout = PACEvent.EVT_IN3WENTHIGH;
+        public const int ConfirmationRequestReceived = PACEvent.EVT_IN3WENTLOW;
     }
 
     /// <summary>
-    /// Events of the default Wiegand handlers and of the handlers dropped on loading. Numbers as
-    /// in PACEventType.
+    /// Events of the default Wiegand handlers, which do on these events what the default OSDP
+    /// handlers do (SheetOSDPOptions.SetDefault); the on/off pairs follow the inputs going low and
+    /// high. CARD_INVALID is the event dropped on loading.
     /// </summary>
     public static class PACEvents
     {
         public const int CARD_INVALID = PACEvent.EVT_CARDINVALID;
-        public const int StatusTransponderLock = 35;
-        public const int StatusTransponderUnlock = 36;
-        public const int StatusIdleOn = 37;
-        public const int StatusIdleOff = 38;
-        public const int StatusChipselectOn = 39;
-        public const int StatusChipselectOff = 40;
-        public const int StatusWriteOn = 41;
-        public const int StatusWriteOff = 42;
-        public const int EventBindSecotos = 43;
-        public const int EventBindPalon = 44;
-        public const int EventUnbindPalon = 45;
-        public const int EventBTNChipFF = 46;
+        public const int StatusTransponderLock = PACEvent.EVT_STARTUP;
+        public const int StatusTransponderUnlock = PACEvent.EVT_CARDFOUND;
+        public const int StatusIdleOn = PACEvent.EVT_CARDFOUND;
+        public const int StatusIdleOff = PACEvent.EVT_TIMEOUT;
+        public const int StatusChipselectOn = PACEvent.EVT_IN1WENTLOW;
+        public const int StatusChipselectOff = PACEvent.EVT_IN1WENTHIGH;
+        public const int StatusWriteOn = PACEvent.EVT_IN2WENTLOW;
+        public const int StatusWriteOff = PACEvent.EVT_IN2WENTHIGH;
+        public const int EventBindSecotos = PACEvent.EVT_KEYPRESS;
+        public const int EventBindPalon = PACEvent.EVT_ENTERKEY;
+        public const int EventUnbindPalon = PACEvent.EVT_DELETEKEY;
+        public const int EventBTNChipFF = PACEvent.EVT_ENTERSMARTCONFIG;
     }
 
     /// <summary>
