@@ -1,0 +1,209 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+namespace Dallatix.AppBlaster.Tests
+{
+    /// <summary>
+    /// The device jobs, each on a new simulated reader in a temp folder.
+    /// </summary>
+    public class DeviceTests
+    {
+        class TextLogger : Logger
+        {
+            public StringBuilder Text = new StringBuilder();
+
+            public override void Write(string Text)
+            {
+                lock (this.Text) this.Text.Append(Text);
+            }
+        }
+
+        /// <summary>
+        /// Points the simulated reader at a new temp folder; returns a work folder beside it.
+        /// </summary>
+        static string NewReader()
+        {
+            string Folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            SimulatedReader.StateFolder = Path.Combine(Folder, "Reader");
+            Directory.CreateDirectory(Path.Combine(Folder, "Work"));
+            Settings.Load();
+            return Path.Combine(Folder, "Work");
+        }
+
+        static string WriteFile(string Folder, string Name, string Text)
+        {
+            File.WriteAllText(Path.Combine(Folder, Name), Text);
+            return Path.Combine(Folder, Name);
+        }
+
+        static void Click(Form Form, string Handler)
+        {
+            Form.GetType().GetMethod(Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, new object[] { null, null });
+        }
+
+        static T Field<T>(Form Form, string Name)
+        {
+            return (T)Form.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+        }
+
+        /// <summary>
+        /// The form's message list as text, emptied for the next step.
+        /// </summary>
+        static string Messages(Form Form)
+        {
+            ListBox lbMessages = Field<ListBox>(Form, "lbMessages");
+            string Text = string.Join("\n", lbMessages.Items.Cast<object>());
+            lbMessages.Items.Clear();
+            return Text;
+        }
+
+        [Fact]
+        public void ProgramFirmwareThenFirmwareInfoShowsIt()
+        {
+            string WorkPath = NewReader();
+            WriteFile(WorkPath, "a.bix", "TWN4IMAGE\nFIRMWARE 0102 0100 TWN4_CKx312_STD\nEND\nA");
+            WriteFile(WorkPath, "b.bix", "TWN4IMAGE\nFIRMWARE 0102 0100 TWN4_CKx312_STD\nEND\nB");
+            TextLogger Log = new TextLogger();
+
+            new ToolChain(null, Log, WorkPath).ProgramFirmware("a.bix");
+            new ToolChain(null, Log, WorkPath).ProgramFirmware("b.bix");
+
+            string[] Lines = Log.Text.ToString().Split('\n');
+            string[] Before = Lines.Where(Line => Line.StartsWith("Firmware before programming: ")).ToArray();
+            string[] After = Lines.Where(Line => Line.StartsWith("Firmware after programming: ")).ToArray();
+            Assert.Equal("Firmware before programming: none", Before[0]);
+            Assert.StartsWith("Firmware after programming: TWN4_CKx312_STD 0102 (min. 0100), checksum ", After[0]);
+            // The same firmware with another payload is another image.
+            Assert.Equal(After[0].Substring(28), Before[1].Substring(29));
+            Assert.NotEqual(After[0], After[1]);
+            Assert.Contains("Restarting: OK", Lines);
+        }
+
+        [Fact]
+        public void MissingOrMalformedImageFailsWithItsMessage()
+        {
+            string WorkPath = NewReader();
+            ToolChain ToolChain = new ToolChain(null, new TextLogger(), WorkPath);
+            WriteFile(WorkPath, "text.bix", "no image");
+            WriteFile(WorkPath, "version.bix", "TWN4IMAGE\nFIRMWARE 102 0100 TWN4_CKx312_STD\nEND\n");
+            WriteFile(WorkPath, "unended.bix", "TWN4IMAGE\nFIRMWARE 0102 0100 TWN4_CKx312_STD\n");
+
+            Assert.Contains("missing.bix", Assert.ThrowsAny<Exception>(() => ToolChain.ProgramFirmware("missing.bix")).Message);
+            foreach (string Name in new string[] { "text.bix", "version.bix", "unended.bix" })
+                Assert.Equal("\"" + Path.Combine(WorkPath, Name) + "\" is no firmware image", Assert.Throws<ApplicationException>(() => ToolChain.ProgramFirmware(Name)).Message);
+        }
+
+        [Fact]
+        public void ResetFileSystemEmptiesIt()
+        {
+            string WorkPath = NewReader();
+            string FileSystem = SimulatedReader.PathOf("FileSystem");
+            Assert.NotEmpty(Directory.GetFiles(FileSystem));
+
+            new ToolChain(null, new TextLogger(), WorkPath).ResetFileSystem();
+
+            Assert.Empty(Directory.GetFiles(FileSystem));
+        }
+
+        [Fact]
+        public void ActivateThenDeactivateKeyThroughFormManageSecurity()
+        {
+            NewReader();
+            const string BaseKey = @"Software\Dallatix\AppBlaster\SecurityBase";
+            bool HadBase = Registry.CurrentUser.OpenSubKey(BaseKey) != null;
+            SecurityBase Saved = new SecurityBase();
+            try
+            {
+                SecurityBase Base = new SecurityBase();
+                Base.Clear();
+                SecurityBlock Block = new SecurityBlock("Site", "secret phrase", true, "Test");
+                Base.Add(Block);
+                Base.WriteToRegistry();
+                string KeyID = Tools.ConvBytesToHexStringNoSpace(Block.GetKeyID());
+
+                using (FormManageSecurity Form = new FormManageSecurity())
+                {
+                    Form.Show();
+                    Field<ListView>(Form, "lvSecurityBase").Items[0].Selected = true;
+
+                    Click(Form, "BtProgramSecurityBlock_Click");
+                    string Log = Messages(Form);
+                    Assert.Contains("  Remainging activations: 5\nRemainging deactivations: 5\n", Log);
+                    Assert.EndsWith("Security State After Programming\n--------------------------------\nKey activated\n  Key ID:   " + KeyID + "\n  Key name: Site\nInfo block: 30 of 256 bytes used\n\nCustom key \"Site\" (key ID " + KeyID + ") is active.\nRestarting device: OK\nDone.", Log);
+
+                    Click(Form, "BtProgramSecurityBlock_Click");
+                    Assert.EndsWith("Error: The device is already programmed. Programming cannot be continued.", Messages(Form));
+
+                    Click(Form, "btDeactivate_Click");
+                    Log = Messages(Form);
+                    // With the key active, the device reports Encrypted, so deactivations come first.
+                    Assert.Contains("Remainging deactivations: 5\n  Remainging activations: 4\n", Log);
+                    Assert.EndsWith("Key deactivated\nInfo block: 48 of 256 bytes used\n\nNo custom key is active.\nRestarting device: OK\nDone.", Log);
+
+                    Click(Form, "btDeactivate_Click");
+                    Assert.EndsWith("Error: There is nothing to deactivate.", Messages(Form));
+
+                    SimulatedReader.Set("BootLoader", "0110");
+                    Click(Form, "BtReadStatus_Click");
+                    Assert.EndsWith("Error: A boot loader version V1.20 or later is required for this feature", Messages(Form));
+                }
+            }
+            finally
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(BaseKey, false);
+                if (HadBase) Saved.WriteToRegistry();
+            }
+        }
+
+        [Fact]
+        public void ProgramBLEModuleWithTheImageOfItsFamily()
+        {
+            string WorkPath = NewReader();
+            string Image = WriteFile(WorkPath, "TWN4-BGM1XX (1.2.3).gbl", "GBLIMAGE\nVERSION 1.2.3\nEND\n" + new string('x', 300));
+            TextLogger Log = new TextLogger();
+
+            using (Form Form = new Form())
+            {
+                Assert.True(BLETools.ProgramBLEModule(Form, Log, BLETools.BLEProgramMode.FORCEPROGRAM, Image));
+                Assert.Contains("Current BLE firmware: Unknown\n", Log.Text.ToString());
+                Assert.EndsWith("BLE firmware after programming: 1.2.3\nDone.\n", Log.Text.ToString());
+
+                SimulatedReader.Set("BLEModule", "010C0000");
+                Log.Text.Clear();
+                Assert.False(BLETools.ProgramBLEModule(Form, Log, BLETools.BLEProgramMode.FORCEPROGRAM, Image));
+                Assert.Contains("Current BLE firmware: 1.2.3\n", Log.Text.ToString());
+                Assert.Contains("Error: \r\nThe specified image is not compatible with the\r\ndetected BLE module (BGM2XX).", Log.Text.ToString());
+            }
+        }
+
+        [Fact]
+        public void ProgramOptionWithReleaseCodeOfTheDevice()
+        {
+            string WorkPath = NewReader();
+            using (FormProgramOption Form = new FormProgramOption())
+            {
+                Click(Form, "btReadDeviceUID_MouseClick");
+                string DeviceData = Messages(Form).Substring("Device data: ".Length);
+                Assert.StartsWith("0000", DeviceData);
+                // A set-features block: enumerator 1, one feature byte, 20 hash bytes.
+                string Code = DeviceData + ";2116" + "01" + "05" + new string('A', 40);
+                Field<TextBox>(Form, "tbCodeFile").Text = WriteFile(WorkPath, "codes.csv", "DeviceID;TLV\n" + Code);
+
+                Click(Form, "btProgramOption_Click");
+                Assert.EndsWith("Writing: OK\nRestarting: OK\nDone.", Messages(Form));
+
+                Click(Form, "btReadDeviceUID_MouseClick");
+                Assert.Equal("Device data: 0118" + DeviceData.Substring(4), Messages(Form));
+
+                Click(Form, "btProgramOption_Click");
+                Assert.EndsWith("Error: Invalid code (1)", Messages(Form));
+            }
+        }
+    }
+}
