@@ -133,21 +133,15 @@ namespace Dallatix
 
     public class USBProgrammer : Programmer
     {
-        public BootloaderConnection Connection;
-
         public USBProgrammer(BootloaderConnection Connection)
         {
-            this.Connection = Connection;
         }
     }
 
     public class RS232Programmer : Programmer
     {
-        public RS232Connection Connection;
-
         public RS232Programmer(RS232Connection Connection)
         {
-            this.Connection = Connection;
         }
     }
 }

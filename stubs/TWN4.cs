@@ -9,11 +9,12 @@ namespace Dallatix
     public partial class TWN4
     {
         public Logger Log;
-        public string PortName;
 
+        /// <summary>
+        /// The simulated reader answers on any port.
+        /// </summary>
         public TWN4(string PortName)
         {
-            this.PortName = PortName;
             Log = new Logger();
         }
 

@@ -29,13 +29,11 @@ namespace Dallatix.Gecko
         private const int FirmwareRevisionHandle = 1;
         private static readonly byte[] FirmwareRevisionUUID = { 0x26, 0x2A };
 
-        public StreamConnection Connection;
         private bool DFUMode;
         private MemoryStream Upload;
 
         public BGMProtocol(StreamConnection Connection)
         {
-            this.Connection = Connection;
         }
 
         private void CheckMode(bool DFU)

@@ -49,13 +49,8 @@ namespace Dallatix.Gecko
 
     public class SerialConnectionOverSimpleProtocol : StreamConnection
     {
-        public SimpleProtocol Protocol;
-        public int Channel;
-
         public SerialConnectionOverSimpleProtocol(SimpleProtocol Protocol, int Channel)
         {
-            this.Protocol = Protocol;
-            this.Channel = Channel;
         }
     }
 }
@@ -64,11 +59,11 @@ namespace Dallatix
 {
     public class RS232Connection : Gecko.SerialConnection
     {
-        public string PortName;
-
+        /// <summary>
+        /// The simulated reader answers on any port.
+        /// </summary>
         public RS232Connection(string PortName)
         {
-            this.PortName = PortName;
         }
     }
 }

@@ -12,29 +12,13 @@ namespace Dallatix.Gecko
 
         public class TCOMParameters
         {
-            public int BaudRate;
-            public int WordLength;
-            public int Parity;
-            public int StopBits;
-            public int FlowControl;
-
             public TCOMParameters(int BaudRate, int WordLength, int Parity, int StopBits, int FlowControl)
             {
-                this.BaudRate = BaudRate;
-                this.WordLength = WordLength;
-                this.Parity = Parity;
-                this.StopBits = StopBits;
-                this.FlowControl = FlowControl;
             }
         }
 
-        public SerialConnection Connection;
-        public TProtocol Protocol;
-
         public SimpleProtocol(SerialConnection Connection, TProtocol Protocol, bool UseCRC)
         {
-            this.Connection = Connection;
-            this.Protocol = Protocol;
         }
 
         public void LEDInit(int LEDs)
