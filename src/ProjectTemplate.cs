@@ -23,8 +23,7 @@ namespace Dallatix.AppBlaster
 
         /// <summary>
         /// Values are stored as int in template and project files, so existing numbers must not be
-        /// renumbered; 5 and 14 are not defined. TELMERIO_IBEACON, MISABEX and the FENRIVO names are
-        /// other names of existing types.
+        /// renumbered; 5 and 14 are not defined.
         /// </summary>
         public enum CustomTypes
         {
@@ -44,6 +43,8 @@ namespace Dallatix.AppBlaster
             PRIMION = 15,
             RINGDALE = 16,
             OTIS_IBEACON = 17,
+            // Names from another version: three types of their own, then other names of types
+            // above.
             SOLRENO = 18,
             OBREFEN = 19,
             FENREVO = 20,

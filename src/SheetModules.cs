@@ -10,7 +10,7 @@ namespace Dallatix.AppBlaster {
     /// name.
     /// </summary>
     public class SheetModules : System.Windows.Forms.UserControl {
-    public const int SheetType = 6;
+        public const int SheetType = 6;
     #region Designer defined Variables
 
         private FormProject fProject;
