@@ -1,7 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Text;
 using System.Threading;
 using Xunit;
 
@@ -9,6 +9,11 @@ namespace Dallatix.AppBlaster.Tests
 {
     public class ProcessCallerTests
     {
+        static int Lines(List<string> Output)
+        {
+            lock (Output) return Output.FindAll(Text => Text == "\n").Count;
+        }
+
         [Fact]
         public void RunsProcessRelaysOutputAndReportsExitCode()
         {
@@ -17,14 +22,16 @@ namespace Dallatix.AppBlaster.Tests
             Caller.Arguments = "-c \"echo hello; echo oops 1>&2; exit 3\"";
             Caller.WorkingDirectory = Path.GetTempPath();
             Caller.SleepTime = 10;
-            StringBuilder Output = new StringBuilder();
+            List<string> Output = new List<string>();
             bool Completed = false;
-            Caller.StdOutReceived += (sender, e) => { lock (Output) Output.Append(e.Text); };
+            Caller.StdOutReceived += (sender, e) => { lock (Output) Output.Add(e.Text); };
             Caller.Completed += (sender, e) => Completed = true;
 
             Caller.Start();
             Stopwatch Watch = Stopwatch.StartNew();
-            while (!Caller.IsDone || !Output.ToString().Contains("oops"))
+            // Each line arrives as its text, then "\n" on its own; stdout and stderr interleave and
+            // may still arrive after the process has ended.
+            while (!Caller.IsDone || (Lines(Output) < 2))
             {
                 Assert.True(Watch.ElapsedMilliseconds < 10000, "process did not finish");
                 Thread.Sleep(10);
@@ -32,7 +39,8 @@ namespace Dallatix.AppBlaster.Tests
 
             Assert.True(Completed);
             Assert.Equal(3, Caller.ExitCode);
-            Assert.Contains("hello\n", Output.ToString());
+            Assert.Contains("hello", Output);
+            Assert.Contains("oops", Output);
         }
     }
 }
