@@ -287,7 +287,7 @@ namespace Dallatix.AppBlaster.Tests
         {
             string PathFileName = Path.Combine(Folder, "New.abp");
             File.WriteAllBytes(PathFileName, BitConverter.GetBytes(ProjectWriter.FileMagic).Concat(BitConverter.GetBytes(ProjectWriter.NativeFileVersion + 1)).ToArray());
-            Assert.Equal("Unsupported file version (57). Please use latest version of AppBlaster.",
+            Assert.Equal("Unsupported file version (" + (ProjectWriter.NativeFileVersion + 1) + "). Please use latest version of AppBlaster.",
                 Assert.Throws<ApplicationException>(() => new FormProject(new FormStart(), PathFileName)).Message);
             PathFileName = Path.Combine(Folder, "Image.abp");
             File.WriteAllText(PathFileName, "TWN4IMAGE\n");
