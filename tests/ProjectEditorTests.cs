@@ -301,6 +301,11 @@ namespace Dallatix.AppBlaster.Tests
             {
                 AddType(Project, "EM4x02");
                 Save(Project, "Image.abp");
+                Project.shSecurity.ckSecurityEnabled.Checked = true;
+                Click(Project, "tsbCreateImage_Click");
+                Assert.EndsWith("Error: Security is activated but no security block is selected.", Messages(Project));
+                Assert.False(File.Exists(Path.Combine(Folder, "appconfig.c")));
+                Project.shSecurity.ckSecurityEnabled.Checked = false;
                 Click(Project, "tsbCreateImage_Click");
                 Assert.EndsWith("Done.", Messages(Project));
                 string ImageFileName = Path.Combine(Folder, Project.shVersionInformation.GetImageFileName());
