@@ -86,27 +86,27 @@ namespace Dallatix.AppBlaster
 			AllTagDescs.Add(new TagDesc(1,	"UltraProx",											new UIDLengths(64),			"ULTRAPROX", null,			null,			TagDesc.Categories.LF));
 			AllTagDescs.Add(new TagDesc(1,	"ICT",													new UIDLengths(32),			"ICT",		null,			null,			TagDesc.Categories.LF));
             AllTagDescs.Add(new TagDesc(1,  "Isonas",                                               new UIDLengths(60),         "ISONAS",   null,           null,           TagDesc.Categories.LF));
-            AllTagDescs.Add(new TagDesc(1,	"ISO14443A (UID)",										new UIDLengths(32, 56, 80),	null,		"MIFARE",		null,			TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
+            AllTagDescs.Add(new TagDesc(1,	"ISO14443A (UID)",										new UIDLengths(new[] { 32, 56, 80 }),null,		"MIFARE",		null,			TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
 			AllTagDescs.Add(new TagDesc(1,	"ISO14443B (UID)",										new UIDLengths(32, 64),		null,		"ISO14443B",	null,			TagDesc.Categories.ISO14443B | TagDesc.Categories.HF));
 			AllTagDescs.Add(new TagDesc(1,	"ISO15693 (UID)",										new UIDLengths(64),			null,		"ISO15693",		null,			TagDesc.Categories.ISO15693 | TagDesc.Categories.HF));
 			AllTagDescs.Add(new TagDesc(5,	"LEGIC Prime",											new UIDLengths(32),			null,		"LEGIC",		null,			TagDesc.Categories.LEGIC | TagDesc.Categories.HF));
-			AllTagDescs.Add(new TagDesc(5,	"LEGIC Advant ISO14443A",								new UIDLengths(32, 56, 80),	null,		"MIFARE",		null,			TagDesc.Categories.LEGIC | TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
+			AllTagDescs.Add(new TagDesc(5,	"LEGIC Advant ISO14443A",								new UIDLengths(new[] { 32, 56, 80 }),null,		"MIFARE",		null,			TagDesc.Categories.LEGIC | TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
 			AllTagDescs.Add(new TagDesc(5,	"LEGIC Advant ISO15693",								new UIDLengths(64),			null,		"ISO15693",		null,			TagDesc.Categories.LEGIC | TagDesc.Categories.ISO15693 | TagDesc.Categories.HF));
 			// The entries below that have a condition exist only for some settings or templates. A
 			// project that saved one of them still loads in any setup, because Deserialize calls
 			// AddType directly and does not go through this catalogue.
 			if (Settings.SupportLegicECPDemo) AllTagDescs.Add(new TagDesc(31, "LEGIC ECP 2.0 Demo",										new UIDLengths(512),		null,		"MIFARE",		null,			TagDesc.Categories.LEGIC | TagDesc.Categories.HCE | TagDesc.Categories.SOLUTION | TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
-			AllTagDescs.Add(new TagDesc(2,	"MIFARE Classic",										new UIDLengths(32, 56, 80),	null,		"MIFARE",		null,			TagDesc.Categories.MIFARE | TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
-			AllTagDescs.Add(new TagDesc(3,	"MIFARE Ultralight",									new UIDLengths(32, 56, 80),	null,		"MIFARE",		null,			TagDesc.Categories.MIFARE | TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
-			AllTagDescs.Add(new TagDesc(7,	"MIFARE Ultralight-C",									new UIDLengths(32, 56, 80),	null,		"MIFARE",		null,			TagDesc.Categories.MIFARE | TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
-			AllTagDescs.Add(new TagDesc(4,	"MIFARE DESFire",										new UIDLengths(32, 56, 80),	null,		"MIFARE",		null,			TagDesc.Categories.MIFARE | TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
+			AllTagDescs.Add(new TagDesc(2,	"MIFARE Classic",										new UIDLengths(new[] { 32, 56, 80 }),null,		"MIFARE",		null,			TagDesc.Categories.MIFARE | TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
+			AllTagDescs.Add(new TagDesc(3,	"MIFARE Ultralight",									new UIDLengths(new[] { 32, 56, 80 }),null,		"MIFARE",		null,			TagDesc.Categories.MIFARE | TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
+			AllTagDescs.Add(new TagDesc(7,	"MIFARE Ultralight-C",									new UIDLengths(new[] { 32, 56, 80 }),null,		"MIFARE",		null,			TagDesc.Categories.MIFARE | TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
+			AllTagDescs.Add(new TagDesc(4,	"MIFARE DESFire",										new UIDLengths(new[] { 32, 56, 80 }),null,		"MIFARE",		null,			TagDesc.Categories.MIFARE | TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
 			AllTagDescs.Add(new TagDesc(1,	"Calypso",												new UIDLengths(32),			null,		"ISO14443B",	null,			TagDesc.Categories.ISO14443B | TagDesc.Categories.HF));
 			AllTagDescs.Add(new TagDesc(1,	"Cepas",												new UIDLengths(32),			null,		"ISO14443B",	null,			TagDesc.Categories.ISO14443B | TagDesc.Categories.HF));
 			AllTagDescs.Add(new TagDesc(1,	"FeliCa",												new UIDLengths(64),			null,		"FELICA",		null,			TagDesc.Categories.HF));
 			AllTagDescs.Add(new TagDesc(1,	"SRX",													new UIDLengths(64),			null,		"SRX",			null,			TagDesc.Categories.HF));
 			AllTagDescs.Add(new TagDesc(1,	"Topaz",												new UIDLengths(56),			null,		"TOPAZ",		null,			TagDesc.Categories.HF));
 			AllTagDescs.Add(new TagDesc(1,	"CTS",													new UIDLengths(64),			null,		"CTS",			null,			TagDesc.Categories.HF));
-			AllTagDescs.Add(new TagDesc(10, "HCE (14443A)",											new UIDLengths(32, 56, 80),	null,		"MIFARE",		null,			TagDesc.Categories.HCE | TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
+			AllTagDescs.Add(new TagDesc(10, "HCE (14443A)",											new UIDLengths(new[] { 32, 56, 80 }),null,		"MIFARE",		null,			TagDesc.Categories.HCE | TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
 			AllTagDescs.Add(new TagDesc(10, "HCE (14443B)",											new UIDLengths(32, 64),		null,		"ISO14443B",	null,			TagDesc.Categories.HCE | TagDesc.Categories.ISO14443B | TagDesc.Categories.HF));
 			AllTagDescs.Add(new TagDesc(17, "Orange PackID (HCE, 14443A)",							new UIDLengths(80),			null,		"MIFARE",		null,			TagDesc.Categories.HCE | TagDesc.Categories.SOLUTION | TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
 			AllTagDescs.Add(new TagDesc(18, "Orange PackID (HCE, 14443B)",							new UIDLengths(80),			null,		"ISO14443B",	null,			TagDesc.Categories.HCE | TagDesc.Categories.SOLUTION | TagDesc.Categories.ISO14443B | TagDesc.Categories.HF));
@@ -115,13 +115,13 @@ namespace Dallatix.AppBlaster
 			if (customType == ProjectTemplate.CustomTypes.OTIS_SUPRA) AllTagDescs.Add(new TagDesc(14, "Supra DirectKey",							new UIDLengths(8,16,24,32,40,48,56,64,72,80,88,96,104,112,120,128,136,144,152,160,168,176,184,192,200,208,216,224,232,240,248,256),	null,		"BLE",			null,			TagDesc.Categories.BLE | TagDesc.Categories.SOLUTION | TagDesc.Categories.MOBILE));
 			AllTagDescs.Add(new TagDesc(6,  "HID iCLASS/SEOS/Mobile Access (NFC)",					new UIDLengths(64),			null,		"HIDICLASS",	null,			TagDesc.Categories.HID | TagDesc.Categories.HF | TagDesc.Categories.SEOS));
 			AllTagDescs.Add(new TagDesc(32, "HID Mobile Access (BLE)",								new UIDLengths(64),			null,		"BLE",			null,			TagDesc.Categories.BLE | TagDesc.Categories.HID | TagDesc.Categories.SEOS));
-			AllTagDescs.Add(new TagDesc(19, "Apple (VAS)",											new UIDLengths(32, 56, 80),	null,		"MIFARE",		null,			TagDesc.Categories.HCE | TagDesc.Categories.SOLUTION | TagDesc.Categories.WALLET | TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
-			AllTagDescs.Add(new TagDesc(24, "Google Pay Smart Tap",									new UIDLengths(32, 56, 80),	null,		"MIFARE",		null,			TagDesc.Categories.HCE | TagDesc.Categories.SOLUTION | TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
-			AllTagDescs.Add(new TagDesc(28, "DALLATIX Access (Wallet Credential)",					new UIDLengths(32, 56, 80),	null,		"MIFARE",		null,			TagDesc.Categories.HCE | TagDesc.Categories.DALLATIX | TagDesc.Categories.SOLUTION | TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
+			AllTagDescs.Add(new TagDesc(19, "Apple (VAS)",											new UIDLengths(new[] { 32, 56, 80 }),null,		"MIFARE",		null,			TagDesc.Categories.HCE | TagDesc.Categories.SOLUTION | TagDesc.Categories.WALLET | TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
+			AllTagDescs.Add(new TagDesc(24, "Google Pay Smart Tap",									new UIDLengths(new[] { 32, 56, 80 }),null,		"MIFARE",		null,			TagDesc.Categories.HCE | TagDesc.Categories.SOLUTION | TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
+			AllTagDescs.Add(new TagDesc(28, "DALLATIX Access (Wallet Credential)",					new UIDLengths(new[] { 32, 56, 80 }),null,		"MIFARE",		null,			TagDesc.Categories.HCE | TagDesc.Categories.DALLATIX | TagDesc.Categories.SOLUTION | TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
             if (isNotOtis) AllTagDescs.Add(new TagDesc(16, "DALLATIX Mobile Badge (BLE)",	new UIDLengths(128),		null,		"BLE",			null,			TagDesc.Categories.DALLATIX | TagDesc.Categories.SOLUTION | TagDesc.Categories.BLE | TagDesc.Categories.MOBILE));
-            AllTagDescs.Add(new TagDesc(20, "Transact",												new UIDLengths(32, 56, 80),	null,		"MIFARE",		null,			TagDesc.Categories.HCE | TagDesc.Categories.SOLUTION | TagDesc.Categories.WALLET | TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
-			AllTagDescs.Add(new TagDesc(26, "LEAF",													new UIDLengths(32, 56, 80),	null,		"MIFARE",		null,			TagDesc.Categories.SOLUTION | TagDesc.Categories.HF | TagDesc.Categories.ISO14443A));
-			AllTagDescs.Add(new TagDesc(27, "LEGIC Connect (HCE)",									new UIDLengths(32, 56, 80),	null,		"MIFARE",		null,			TagDesc.Categories.HCE | TagDesc.Categories.SOLUTION | TagDesc.Categories.LEGIC | TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
+            AllTagDescs.Add(new TagDesc(20, "Transact",												new UIDLengths(new[] { 32, 56, 80 }),null,		"MIFARE",		null,			TagDesc.Categories.HCE | TagDesc.Categories.SOLUTION | TagDesc.Categories.WALLET | TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
+			AllTagDescs.Add(new TagDesc(26, "LEAF",													new UIDLengths(new[] { 32, 56, 80 }),null,		"MIFARE",		null,			TagDesc.Categories.SOLUTION | TagDesc.Categories.HF | TagDesc.Categories.ISO14443A));
+			AllTagDescs.Add(new TagDesc(27, "LEGIC Connect (HCE)",									new UIDLengths(new[] { 32, 56, 80 }),null,		"MIFARE",		null,			TagDesc.Categories.HCE | TagDesc.Categories.SOLUTION | TagDesc.Categories.LEGIC | TagDesc.Categories.ISO14443A | TagDesc.Categories.HF));
             if (isNotOtis) AllTagDescs.Add(new TagDesc(25, "LEGIC Connect (BLE)",			new UIDLengths(48),			null,		"BLELC",		null,			TagDesc.Categories.BLE | TagDesc.Categories.SOLUTION | TagDesc.Categories.LEGIC | TagDesc.Categories.MOBILE));
             if (isNotOtis) AllTagDescs.Add(new TagDesc(21, "Safetrust",					new UIDLengths(26, 128),	null,		"BLE",			null,			TagDesc.Categories.SOLUTION | TagDesc.Categories.BLE));
             if (isNotOtis) AllTagDescs.Add(new TagDesc(22, "KleverKey",					new UIDLengths(32),			null,		"BLE",			null,			TagDesc.Categories.BLE | TagDesc.Categories.SOLUTION | TagDesc.Categories.MOBILE));

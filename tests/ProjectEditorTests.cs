@@ -177,6 +177,19 @@ namespace Dallatix.AppBlaster.Tests
         }
 
         [Fact]
+        public void DESFireReadSafelyTakesTheSevenByteUID()
+        {
+            using (FormProject Project = NewProject(true, "Standard"))
+            {
+                AddType(Project, "MIFARE DESFire");
+                SheetDataSourceDESFire Sheet = Field<TreeView>(Project, "tvTopics").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>())
+                    .SelectMany(n => n.Nodes.Cast<TreeNode>()).Select(n => n.Tag).OfType<SheetDataSourceDESFire>().Single();
+                Field<CheckBox>(Sheet, "ckReadSafely").Checked = true;
+                Assert.Equal(56, ((BitCountItem)Field<ComboBox>(Sheet, "cbBitCount").SelectedItem).BitCount);
+            }
+        }
+
+        [Fact]
         public void PACProjectGeneratesItsHandlersAndLEDMappingsAndLoadsBack()
         {
             using (FormProject Project = NewProject(true, "PAC"))
