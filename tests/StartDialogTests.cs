@@ -1,0 +1,201 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Dallatix.Gecko;
+using Xunit;
+
+namespace Dallatix.AppBlaster.Tests
+{
+    /// <summary>
+    /// The start window's tool dialogs, each on a new simulated reader in a temp folder.
+    /// </summary>
+    public class StartDialogTests
+    {
+        const string Image = "TWN4IMAGE\nFIRMWARE 0102 0100 TWN4_CKx312_STD\nEND\nA";
+
+        /// <summary>
+        /// Points the simulated reader at a new temp folder; returns a work folder beside it.
+        /// </summary>
+        static string NewReader()
+        {
+            string Folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            SimulatedReader.StateFolder = Path.Combine(Folder, "Reader");
+            Directory.CreateDirectory(Path.Combine(Folder, "Work"));
+            Settings.Load();
+            return Path.Combine(Folder, "Work");
+        }
+
+        static string WriteFile(string Folder, string Name, string Text)
+        {
+            File.WriteAllText(Path.Combine(Folder, Name), Text);
+            return Path.Combine(Folder, Name);
+        }
+
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        /// <summary>
+        /// Calls the click handler Handler of the dialog or of the dialog it derives from.
+        /// </summary>
+        static void Click(Form Form, string Handler)
+        {
+            Type Type = Form.GetType();
+            while (Type.GetMethod(Handler, Private) == null) Type = Type.BaseType;
+            Type.GetMethod(Handler, Private).Invoke(Form, new object[] { null, null });
+        }
+
+        /// <summary>
+        /// Clicks Handler and closes the first window it opens (file dialog or message box), as
+        /// the user does who cancels it.
+        /// </summary>
+        static void ClickAndCancel(Form Form, string Handler)
+        {
+            using (Timer Timer = new Timer() { Interval = 200 })
+            {
+                Timer.Tick += (sender, e) =>
+                {
+                    Form Opened = Application.OpenForms.Cast<Form>().FirstOrDefault(Open => Open != Form);
+                    if (Opened == null) return;
+                    Timer.Stop();
+                    Opened.Close();
+                };
+                Timer.Start();
+                Click(Form, Handler);
+            }
+        }
+
+        static T Field<T>(Form Form, string Name)
+        {
+            return (T)Form.GetType().GetField(Name, Private).GetValue(Form);
+        }
+
+        /// <summary>
+        /// The dialog's message list as text, after the messages sent from other threads.
+        /// </summary>
+        static string Messages(Form Form)
+        {
+            Application.DoEvents();
+            return string.Join("\n", ((ListBox)typeof(FormDeviceTool).GetField("lbMessages", Private).GetValue(Form)).Items.Cast<object>());
+        }
+
+        [Fact]
+        public void ImageFromTheCommandLineIsProgrammedWhenTheDialogIsShown()
+        {
+            string ImageFileName = WriteFile(NewReader(), "a.bix", Image);
+            using (FormProgramFirmware Form = new FormProgramFirmware(ImageFileName))
+            {
+                Form.Show();
+                Application.DoEvents();
+
+                Assert.Contains("\nFirmware after programming: TWN4_CKx312_STD 0102 (min. 0100), checksum ", Messages(Form));
+                Assert.EndsWith("Restarting: OK\nDone.", Messages(Form));
+                Assert.Equal(File.ReadAllBytes(ImageFileName), SimulatedReader.Read("Firmware.bix"));
+            }
+        }
+
+        [Fact]
+        public void CancelledChoiceChangesNothing()
+        {
+            NewReader();
+            using (FormProgramFirmware Form = new FormProgramFirmware())
+            {
+                Form.Show();
+                ClickAndCancel(Form, "btProgramImage_Click");
+                Assert.Null(SimulatedReader.Read("Firmware.bix"));
+                Assert.Equal("", Messages(Form));
+            }
+            using (FormResetFileSystem Form = new FormResetFileSystem())
+            {
+                Form.Show();
+                ClickAndCancel(Form, "btResetFileSystem_Click");
+                Assert.NotEmpty(Directory.GetFiles(SimulatedReader.PathOf("FileSystem")));
+                Assert.Equal("", Messages(Form));
+            }
+        }
+
+        [Fact]
+        public void ProgramBLEModuleChecksAndProgramsTheImageOfItsFamilyOnce()
+        {
+            string WorkPath = NewReader();
+            SimulatedReader.Set("BLEModule", "010C0000");
+            using (FormProgramBLEModule Form = new FormProgramBLEModule())
+            {
+                Form.Show();
+                Field<TextBox>(Form, "tbImage1").Text = WriteFile(WorkPath, "TWN4-BGM1XX (1.0.0).gbl", "GBLIMAGE\nVERSION 1.0.0\nEND\n");
+                Field<TextBox>(Form, "tbImage2").Text = WriteFile(WorkPath, "TWN4-BGM2XX (2.0.0).gbl", "GBLIMAGE\nVERSION 2.0.0\nEND\n");
+
+                Click(Form, "btCheckProgram_Click");
+                Assert.EndsWith("BLE firmware after programming: 2.0.0\nDone.", Messages(Form));
+
+                Click(Form, "btCheckProgram_Click");
+                Assert.EndsWith("Current BLE firmware: 2.0.0\nExpected BLE firmware: 2.0.0\nDone.", Messages(Form));
+            }
+        }
+
+        [Fact]
+        public void ResetFileSystemEmptiesIt()
+        {
+            NewReader();
+            using (FormResetFileSystem Form = new FormResetFileSystem())
+            {
+                Form.Show();
+                Form.ResetFileSystem();
+                Assert.EndsWith("Resetting file system: OK\nRestarting: OK\nDone.", Messages(Form));
+                Assert.Empty(Directory.GetFiles(SimulatedReader.PathOf("FileSystem")));
+            }
+        }
+
+        [Fact]
+        public void CreateConfigCardWritesTheImageToTheCard()
+        {
+            string ImageFileName = WriteFile(NewReader(), "a.bix", Image);
+            using (FormCreateConfigCardFromFirmware Form = new FormCreateConfigCardFromFirmware())
+            {
+                Form.Show();
+                Form.CreateConfigCard(ImageFileName);
+                Assert.EndsWith("Writing card: OK\n\nDone.", Messages(Form));
+                Assert.Equal(File.ReadAllBytes(ImageFileName), Tools.CopyBytesFrom(SimulatedReader.Read("Card.bin"), 4));
+            }
+        }
+
+        [Theory]
+        [InlineData(typeof(FormSetupSafetrust), "01000000", "1.0.3")]
+        [InlineData(typeof(FormSetupKleverKey), "010C0000", "1.1.0")]
+        [InlineData(typeof(FormSetupMobileBadge), "01010000", "2.0.1")]
+        public void SetupProgramsTheBLEModuleWithTheShippedImage(Type FormType, string Module, string Version)
+        {
+            NewReader();
+            SimulatedReader.Set("BLEModule", Module);
+            using (Form Form = (Form)Activator.CreateInstance(FormType))
+            {
+                Form.Show();
+                Click(Form, "btSetup_Click");
+                Assert.EndsWith("BLE firmware after programming: " + Version + "\nDone.", Messages(Form));
+                Assert.Equal(Version, GBLFile.GetVersion(SimulatedReader.Read("BLEModule.gbl")));
+            }
+        }
+
+        [Fact]
+        public void SetupWithoutItsImageFails()
+        {
+            NewReader();
+            string Shipped = Directory.GetFiles(Path.Combine(Application.StartupPath, "Firmware"), "TWN4-BGM2XX*Safetrust*.gbl").Single();
+            File.Move(Shipped, Shipped + ".away");
+            try
+            {
+                using (FormSetupSafetrust Form = new FormSetupSafetrust())
+                {
+                    Form.Show();
+                    Click(Form, "btSetup_Click");
+                    Assert.Equal("Error: No image found", Messages(Form));
+                    Assert.Null(SimulatedReader.Read("BLEModule.gbl"));
+                }
+            }
+            finally
+            {
+                File.Move(Shipped + ".away", Shipped);
+            }
+        }
+    }
+}
