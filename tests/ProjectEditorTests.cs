@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -11,9 +12,9 @@ namespace Dallatix.AppBlaster.Tests
     /// The project editor's jobs through FormProject and its sheets' own handlers, with the
     /// shipped templates, the tool stand-ins and a new simulated reader for each test.
     /// </summary>
-    public class ProjectEditorTests
+    public class ProjectEditorTests : IDisposable
     {
-        string Folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        internal string Folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
 
         public ProjectEditorTests()
         {
@@ -25,12 +26,24 @@ namespace Dallatix.AppBlaster.Tests
             SimulatedReader.StateFolder = Path.Combine(Folder, "Reader");
         }
 
-        static T Field<T>(object Control, string Name)
+        /// <summary>
+        /// The recently used projects, which every opened and saved project updates in the
+        /// registry, are put back as they were.
+        /// </summary>
+        readonly List<string> RecentProjects = Settings.ReadStringList("RecentProjects");
+
+        public void Dispose()
+        {
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\Dallatix\AppBlaster\RecentProjects", false);
+            Settings.WriteStringList("RecentProjects", RecentProjects);
+        }
+
+        internal static T Field<T>(object Control, string Name)
         {
             return (T)Control.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Control);
         }
 
-        static void Click(object Control, string Handler)
+        internal static void Click(object Control, string Handler)
         {
             Control.GetType().GetMethod(Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Control, new object[] { null, null });
         }
@@ -57,7 +70,7 @@ namespace Dallatix.AppBlaster.Tests
             Timer.Start();
         }
 
-        static void OnDialog<T>(Action<T> Act) where T : Form
+        internal static void OnDialog<T>(Action<T> Act) where T : Form
         {
             OnDialog(f => f is T, f => Act((T)f));
         }
@@ -65,7 +78,7 @@ namespace Dallatix.AppBlaster.Tests
         /// <summary>
         /// Types the name into the next open or save file dialog and accepts it.
         /// </summary>
-        static void AnswerFileDialog(string PathFileName)
+        internal static void AnswerFileDialog(string PathFileName)
         {
             OnDialog(f => f.GetType().Name == "DialogForm", f => { f.ActiveControl.Text = PathFileName; ((Button)f.AcceptButton).PerformClick(); });
         }
@@ -103,9 +116,9 @@ namespace Dallatix.AppBlaster.Tests
         /// A new project as the start window opens it, with the template whose app name is given
         /// selected on the template sheet.
         /// </summary>
-        static FormProject NewProject(bool Configured, string App)
+        internal static FormProject NewProject(bool Configured, string App, FormStart Start = null)
         {
-            FormProject Project = new FormProject(new FormStart(), Configured);
+            FormProject Project = new FormProject(Start ?? new FormStart(), Configured);
             ListBox lbTemplates = Project.shAppTemplate.lbAvailableTemplates;
             lbTemplates.SelectedItem = lbTemplates.Items.Cast<ProjectTemplate>().Single(t => t.ToString().Contains("App " + App));
             Click(Project.shAppTemplate, "btSelectTemplate_Click");
@@ -129,7 +142,7 @@ namespace Dallatix.AppBlaster.Tests
                 .Where(l => !l.StartsWith("// ** Date:") && !l.StartsWith("// ** Time:")));
         }
 
-        string Save(FormProject Project, string Name)
+        internal string Save(FormProject Project, string Name)
         {
             string PathFileName = Path.Combine(Folder, Name);
             AnswerFileDialog(PathFileName);
