@@ -1,11 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
+using static Dallatix.AppBlaster.Tests.TestSupport;
 
 namespace Dallatix.AppBlaster.Tests
 {
@@ -22,34 +22,6 @@ namespace Dallatix.AppBlaster.Tests
             {
                 lock (this.Text) this.Text.Append(Text);
             }
-        }
-
-        /// <summary>
-        /// Points the simulated reader at a new temp folder; returns a work folder beside it.
-        /// </summary>
-        static string NewReader()
-        {
-            string Folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            SimulatedReader.StateFolder = Path.Combine(Folder, "Reader");
-            Directory.CreateDirectory(Path.Combine(Folder, "Work"));
-            Settings.Load();
-            return Path.Combine(Folder, "Work");
-        }
-
-        static string WriteFile(string Folder, string Name, string Text)
-        {
-            File.WriteAllText(Path.Combine(Folder, Name), Text);
-            return Path.Combine(Folder, Name);
-        }
-
-        static void Click(Form Form, string Handler)
-        {
-            Form.GetType().GetMethod(Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, new object[] { null, null });
-        }
-
-        static T Field<T>(Form Form, string Name)
-        {
-            return (T)Form.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
         }
 
         /// <summary>

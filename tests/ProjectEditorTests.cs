@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Dallatix.AppBlaster.Tests.TestSupport;
 
 namespace Dallatix.AppBlaster.Tests
 {
@@ -36,16 +36,6 @@ namespace Dallatix.AppBlaster.Tests
         {
             Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\Dallatix\AppBlaster\RecentProjects", false);
             Settings.WriteStringList("RecentProjects", RecentProjects);
-        }
-
-        internal static T Field<T>(object Control, string Name)
-        {
-            return (T)Control.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Control);
-        }
-
-        internal static void Click(object Control, string Handler)
-        {
-            Control.GetType().GetMethod(Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Control, new object[] { null, null });
         }
 
         static void Select(ListControl List, string Text)

@@ -1,10 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Dallatix.Gecko;
 using Xunit;
+using static Dallatix.AppBlaster.Tests.TestSupport;
 
 namespace Dallatix.AppBlaster.Tests
 {
@@ -14,36 +14,6 @@ namespace Dallatix.AppBlaster.Tests
     public class StartDialogTests
     {
         const string Image = "TWN4IMAGE\nFIRMWARE 0102 0100 TWN4_CKx312_STD\nEND\nA";
-
-        /// <summary>
-        /// Points the simulated reader at a new temp folder; returns a work folder beside it.
-        /// </summary>
-        static string NewReader()
-        {
-            string Folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            SimulatedReader.StateFolder = Path.Combine(Folder, "Reader");
-            Directory.CreateDirectory(Path.Combine(Folder, "Work"));
-            Settings.Load();
-            return Path.Combine(Folder, "Work");
-        }
-
-        static string WriteFile(string Folder, string Name, string Text)
-        {
-            File.WriteAllText(Path.Combine(Folder, Name), Text);
-            return Path.Combine(Folder, Name);
-        }
-
-        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-
-        /// <summary>
-        /// Calls the click handler Handler of the dialog or of the dialog it derives from.
-        /// </summary>
-        static void Click(Form Form, string Handler)
-        {
-            Type Type = Form.GetType();
-            while (Type.GetMethod(Handler, Private) == null) Type = Type.BaseType;
-            Type.GetMethod(Handler, Private).Invoke(Form, new object[] { null, null });
-        }
 
         /// <summary>
         /// Clicks Handler and closes the first window it opens (file dialog or message box), as
@@ -65,18 +35,13 @@ namespace Dallatix.AppBlaster.Tests
             }
         }
 
-        static T Field<T>(Form Form, string Name)
-        {
-            return (T)Form.GetType().GetField(Name, Private).GetValue(Form);
-        }
-
         /// <summary>
         /// The dialog's message list as text, after the messages sent from other threads.
         /// </summary>
         static string Messages(Form Form)
         {
             Application.DoEvents();
-            return string.Join("\n", ((ListBox)typeof(FormDeviceTool).GetField("lbMessages", Private).GetValue(Form)).Items.Cast<object>());
+            return string.Join("\n", Field<ListBox>(Form, "lbMessages").Items.Cast<object>());
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using static Dallatix.AppBlaster.Tests.ProjectEditorTests;
+using static Dallatix.AppBlaster.Tests.TestSupport;
 
 namespace Dallatix.AppBlaster.Tests
 {
