@@ -30,6 +30,8 @@ public class BackgroundWorker
         {
             Application.DoEvents();
         }
+        // What the worker handed to the window's thread last is shown before the caller goes on.
+        Application.DoEvents();
         if (error != null)
         {
             throw error;

@@ -1381,16 +1381,13 @@ namespace Dallatix.AppBlaster {
 
 		private void tsbReadCardInfo_Click(object sender, System.EventArgs e) {
 			try {
-				BackgroundWorker bw=new BackgroundWorker();
-				bw.Execute(this,()=>{
-					tDeviceDetector.Enabled=false;
-					Cancel=false;
-					thAction=new Thread(new ThreadStart(ReadCardThread));
-					fBusy=new FormCardAction(this);
-					thAction.Start();
-					fBusy.ShowDialog();
-					tDeviceDetector.Enabled=true;
-				});
+				tDeviceDetector.Enabled=false;
+				Cancel=false;
+				thAction=new Thread(new ThreadStart(ReadCardThread));
+				fBusy=new FormCardAction(this);
+				thAction.Start();
+				fBusy.ShowDialog();
+				tDeviceDetector.Enabled=true;
 			}
 			catch (Exception ex) {
 				Log.WriteLine("Error: "+ex.Message);

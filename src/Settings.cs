@@ -90,10 +90,11 @@ namespace Dallatix.AppBlaster
 
                         while (!ProcessCaller.IsDone)
                         {
-                            // This is a busy wait that keeps one core spinning until the process
-                            // finishes. Any handler run by DoEvents must tolerate being called in
-                            // the middle of a build.
-                            Application.DoEvents();
+                            // On the window's own thread this is a busy wait that pumps its
+                            // messages until the process finishes; any handler run by DoEvents
+                            // must tolerate being called in the middle of a build. A worker
+                            // thread only waits: the window's thread pumps for it.
+                            if (Parent.InvokeRequired) Thread.Sleep(10); else Application.DoEvents();
                         }
                         if (ProcessCaller.ExitCode != 0)
                         {

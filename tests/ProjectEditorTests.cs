@@ -132,6 +132,17 @@ namespace Dallatix.AppBlaster.Tests
                 .Where(l => !l.StartsWith("// ** Date:") && !l.StartsWith("// ** Time:")));
         }
 
+        /// <summary>
+        /// Shows the editor with so many lines in its Messages list that every further line
+        /// scrolls it, as in use.
+        /// </summary>
+        static void ShowWithFullMessages(FormProject Project)
+        {
+            Project.Show();
+            for (int i = 0; i < 60; i++) Project.Log.WriteLine("Line " + i);
+            Application.DoEvents();
+        }
+
         internal string Save(FormProject Project, string Name)
         {
             string PathFileName = Path.Combine(Folder, Name);
@@ -310,27 +321,42 @@ namespace Dallatix.AppBlaster.Tests
             Assert.Equal("Invalid file", Assert.Throws<ApplicationException>(() => new FormProject(new FormStart(), PathFileName)).Message);
         }
 
+        /// <summary>
+        /// A new project that was not saved builds in Apps beside the program, which runs in its
+        /// own folder.
+        /// </summary>
         [Fact]
         public void ImageCreatedFromTheProjectIsProgrammedIntoTheReader()
         {
-            using (FormProject Project = NewProject(true, "Standard"))
+            string CurrentDirectory = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Application.StartupPath;
+            string[] AppsFiles = Directory.GetFiles("Apps");
+            try
             {
-                AddType(Project, "EM4x02");
-                Save(Project, "Image.abp");
-                Project.shSecurity.ckSecurityEnabled.Checked = true;
-                Click(Project, "tsbCreateImage_Click");
-                Assert.EndsWith("Error: Security is activated but no security block is selected.", Messages(Project));
-                Assert.False(File.Exists(Path.Combine(Folder, "appconfig.c")));
-                Project.shSecurity.ckSecurityEnabled.Checked = false;
-                Click(Project, "tsbCreateImage_Click");
-                Assert.EndsWith("Done.", Messages(Project));
-                string ImageFileName = Path.Combine(Folder, Project.shVersionInformation.GetImageFileName());
-                Assert.Equal("TWN4_CKx312_TEST100_Test_Project.bix", Path.GetFileName(ImageFileName));
-                Assert.Contains("FIRMWARE", File.ReadAllText(ImageFileName));
+                using (FormProject Project = NewProject(true, "Standard"))
+                {
+                    AddType(Project, "EM4x02");
+                    ShowWithFullMessages(Project);
+                    Project.shSecurity.ckSecurityEnabled.Checked = true;
+                    Click(Project, "tsbCreateImage_Click");
+                    Assert.EndsWith("Error: Security is activated but no security block is selected.", Messages(Project));
+                    Assert.Equal(AppsFiles, Directory.GetFiles("Apps"));
+                    Project.shSecurity.ckSecurityEnabled.Checked = false;
+                    Click(Project, "tsbCreateImage_Click");
+                    Assert.EndsWith("Done.", Messages(Project));
+                    string ImageFileName = Path.Combine(Application.StartupPath, "Apps", Project.shVersionInformation.GetImageFileName());
+                    Assert.Equal("TWN4_CKx312_TEST100_Test_Project.bix", Path.GetFileName(ImageFileName));
+                    Assert.Contains("FIRMWARE", File.ReadAllText(ImageFileName));
 
-                Click(Project, "tsbProgramImage_Click");
-                Assert.EndsWith("Done.", Messages(Project));
-                Assert.Equal(File.ReadAllBytes(ImageFileName), SimulatedReader.Read("Firmware.bix"));
+                    Click(Project, "tsbProgramImage_Click");
+                    Assert.EndsWith("Restarting: OK\nDone.", Messages(Project));
+                    Assert.Equal(File.ReadAllBytes(ImageFileName), SimulatedReader.Read("Firmware.bix"));
+                }
+            }
+            finally
+            {
+                foreach (string FileName in Directory.GetFiles("Apps").Except(AppsFiles)) File.Delete(FileName);
+                Environment.CurrentDirectory = CurrentDirectory;
             }
         }
 
@@ -353,6 +379,7 @@ namespace Dallatix.AppBlaster.Tests
 
                 AddType(Project, "EM4x02");
                 Save(Project, "Card.abp");
+                ShowWithFullMessages(Project);
                 Project.shOptions.ckAcceptConfigCard.Checked = true;
                 Click(Project, "tsbCreateConfigCard_Click");
                 Assert.EndsWith("Writing card: OK\n\nDone.", Messages(Project));
