@@ -98,10 +98,13 @@ namespace Dallatix
 
         /// <summary>
         /// The info block is flash that is written once: Data goes behind the records already
-        /// there, at Address if that is further on.
+        /// there, at Address if that is further on. Set- and clear-features records (release
+        /// codes) carry the maker's signature for one reader, which the simulated reader cannot
+        /// check: it refuses every one and leaves the info block as it was.
         /// </summary>
         public void WriteInfoBlock(int Address, byte[] Data)
         {
+            if ((Data.Length > 0) && ((Data[0] == 0x20) || (Data[0] == 0x21))) throw new ApplicationException("The reader refuses the release code");
             byte[] Block = ReadInfoBlock(0, InfoBlockSize);
             Address = Math.Max(Address, new TWN4.InfoFlash(Block).UsedDataSpace);
             if (Address + Data.Length > InfoBlockSize) throw new ApplicationException("The info block is full");

@@ -5,7 +5,8 @@
 // [type][length][length bytes]; the first 0xFF type ends them. Records are only added (see
 // Programmer.WriteInfoBlock). A custom key is activated by the records CUSTOM_KEY (16 bytes),
 // CUSTOM_KEYID (4 bytes) and CUSTOM_KEYNAME (ASCII), and deactivated by CLEAR_CUSTOM_KEY carrying
-// the same key. The types 0x20 and 0x21 are the option records that FormProgramOption reads.
+// the same key. The types 0x20 and 0x21 are the option records that FormProgramOption reads; the
+// simulated reader refuses to store them (Programmer.WriteInfoBlock).
 using System;
 using System.Collections.Generic;
 using System.Text;

@@ -154,8 +154,12 @@ namespace Dallatix.AppBlaster.Tests
             }
         }
 
+        /// <summary>
+        /// The program's checks of a code line against the device data, then the reader's
+        /// refusal of a line that passes them: release codes are signed for one reader.
+        /// </summary>
         [Fact]
-        public void ProgramOptionWithReleaseCodeOfTheDevice()
+        public void ProgramOptionChecksTheCodeAndTheReaderRefusesIt()
         {
             string WorkPath = NewReader();
             using (FormProgramOption Form = new FormProgramOption())
@@ -163,18 +167,23 @@ namespace Dallatix.AppBlaster.Tests
                 Click(Form, "btReadDeviceUID_MouseClick");
                 string DeviceData = Messages(Form).Substring("Device data: ".Length);
                 Assert.StartsWith("0000", DeviceData);
-                // A set-features block: enumerator 1, one feature byte, 20 hash bytes.
-                string Code = DeviceData + ";2116" + "01" + "05" + new string('A', 40);
-                Field<TextBox>(Form, "tbCodeFile").Text = WriteFile(WorkPath, "codes.csv", "DeviceID;TLV\n" + Code);
+                byte[] InfoBlock = SimulatedReader.Read("InfoBlock.bin");
+                string ID = DeviceData.Substring(4);
+                // A set-features record: type, length, enumerator, one feature byte, 20 signature bytes.
+                string Record = ";2116" + "01" + "05" + new string('0', 40);
+                foreach (var Case in new[] { ("0000" + new string('F', ID.Length) + Record, "Not found"),
+                    ("0100" + ID + Record, "Invalid code (1)"), ("0001" + ID + Record, "Invalid code (2)"),
+                    (DeviceData + ";2116" + "02" + "05" + new string('0', 40), "Invalid code (3)"),
+                    (DeviceData + Record, "Writing: Error: The reader refuses the release code") })
+                {
+                    Field<TextBox>(Form, "tbCodeFile").Text = WriteFile(WorkPath, "codes.csv", "DeviceID;TLV\n" + Case.Item1);
+                    Click(Form, "btProgramOption_Click");
+                    Assert.EndsWith(Case.Item2, Messages(Form));
+                }
 
-                Click(Form, "btProgramOption_Click");
-                Assert.EndsWith("Writing: OK\nRestarting: OK\nDone.", Messages(Form));
-
+                Assert.Equal(InfoBlock, SimulatedReader.Read("InfoBlock.bin"));
                 Click(Form, "btReadDeviceUID_MouseClick");
-                Assert.Equal("Device data: 0118" + DeviceData.Substring(4), Messages(Form));
-
-                Click(Form, "btProgramOption_Click");
-                Assert.EndsWith("Error: Invalid code (1)", Messages(Form));
+                Assert.Equal("Device data: " + DeviceData, Messages(Form));
             }
         }
     }
