@@ -89,7 +89,7 @@ namespace Dallatix.AppBlaster {
 			this.FormBorderStyle=System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.Name="FormCardAction";
 			this.ShowInTaskbar=false;
-			this.StartPosition=System.Windows.Forms.FormStartPosition.CenterParent;
+			this.StartPosition=System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text="Card Action";
 			this.ResumeLayout(false);
 		}

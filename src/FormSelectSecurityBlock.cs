@@ -145,7 +145,7 @@ namespace Dallatix.AppBlaster
             this.MaximizeBox = false;
             this.Name = "FormSelectSecurityBlock";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Select Security Block";
             this.ResumeLayout(false);
         }

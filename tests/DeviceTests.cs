@@ -36,28 +36,6 @@ namespace Dallatix.AppBlaster.Tests
         }
 
         [Fact]
-        public void ProgramFirmwareThenFirmwareInfoShowsIt()
-        {
-            string WorkPath = NewReader();
-            WriteFile(WorkPath, "a.bix", "TWN4IMAGE\nFIRMWARE 0102 0100 TWN4_CKx312_STD\nEND\nA");
-            WriteFile(WorkPath, "b.bix", "TWN4IMAGE\nFIRMWARE 0102 0100 TWN4_CKx312_STD\nEND\nB");
-            TextLogger Log = new TextLogger();
-
-            new ToolChain(null, Log, WorkPath).ProgramFirmware("a.bix");
-            new ToolChain(null, Log, WorkPath).ProgramFirmware("b.bix");
-
-            string[] Lines = Log.Text.ToString().Split('\n');
-            string[] Before = Lines.Where(Line => Line.StartsWith("Firmware before programming: ")).ToArray();
-            string[] After = Lines.Where(Line => Line.StartsWith("Firmware after programming: ")).ToArray();
-            Assert.Equal("Firmware before programming: none", Before[0]);
-            Assert.StartsWith("Firmware after programming: TWN4_CKx312_STD 0102 (min. 0100), checksum ", After[0]);
-            // The same firmware with another payload is another image.
-            Assert.Equal(After[0].Substring(28), Before[1].Substring(29));
-            Assert.NotEqual(After[0], After[1]);
-            Assert.Contains("Restarting: OK", Lines);
-        }
-
-        [Fact]
         public void MissingOrMalformedImageFailsWithItsMessage()
         {
             string WorkPath = NewReader();
@@ -69,18 +47,6 @@ namespace Dallatix.AppBlaster.Tests
             Assert.Contains("missing.bix", Assert.ThrowsAny<Exception>(() => ToolChain.ProgramFirmware("missing.bix")).Message);
             foreach (string Name in new string[] { "text.bix", "version.bix", "unended.bix" })
                 Assert.Equal("\"" + Path.Combine(WorkPath, Name) + "\" is no firmware image", Assert.Throws<ApplicationException>(() => ToolChain.ProgramFirmware(Name)).Message);
-        }
-
-        [Fact]
-        public void ResetFileSystemEmptiesIt()
-        {
-            string WorkPath = NewReader();
-            string FileSystem = SimulatedReader.PathOf("FileSystem");
-            Assert.NotEmpty(Directory.GetFiles(FileSystem));
-
-            new ToolChain(null, new TextLogger(), WorkPath).ResetFileSystem();
-
-            Assert.Empty(Directory.GetFiles(FileSystem));
         }
 
         [Fact]
@@ -130,27 +96,6 @@ namespace Dallatix.AppBlaster.Tests
             {
                 Registry.CurrentUser.DeleteSubKeyTree(BaseKey, false);
                 if (HadBase) Saved.WriteToRegistry();
-            }
-        }
-
-        [Fact]
-        public void ProgramBLEModuleWithTheImageOfItsFamily()
-        {
-            string WorkPath = NewReader();
-            string Image = WriteFile(WorkPath, "TWN4-BGM1XX (1.2.3).gbl", "GBLIMAGE\nVERSION 1.2.3\nEND\n" + new string('x', 300));
-            TextLogger Log = new TextLogger();
-
-            using (Form Form = new Form())
-            {
-                Assert.True(BLETools.ProgramBLEModule(Form, Log, BLETools.BLEProgramMode.FORCEPROGRAM, Image));
-                Assert.Contains("Current BLE firmware: Unknown\n", Log.Text.ToString());
-                Assert.EndsWith("BLE firmware after programming: 1.2.3\nDone.\n", Log.Text.ToString());
-
-                SimulatedReader.Set("BLEModule", "010C0000");
-                Log.Text.Clear();
-                Assert.False(BLETools.ProgramBLEModule(Form, Log, BLETools.BLEProgramMode.FORCEPROGRAM, Image));
-                Assert.Contains("Current BLE firmware: 1.2.3\n", Log.Text.ToString());
-                Assert.Contains("Error: \r\nThe specified image is not compatible with the\r\ndetected BLE module (BGM2XX).", Log.Text.ToString());
             }
         }
 

@@ -47,15 +47,25 @@ namespace Dallatix.AppBlaster.Tests
         [Fact]
         public void ImageFromTheCommandLineIsProgrammedWhenTheDialogIsShown()
         {
-            string ImageFileName = WriteFile(NewReader(), "a.bix", Image);
-            using (FormProgramFirmware Form = new FormProgramFirmware(ImageFileName))
+            string WorkPath = NewReader();
+            string Before = "none";
+            // The same firmware with another payload is another image.
+            foreach (string ImageFileName in new[] { WriteFile(WorkPath, "a.bix", Image), WriteFile(WorkPath, "b.bix", Image + "B") })
             {
-                Form.Show();
-                Application.DoEvents();
+                using (FormProgramFirmware Form = new FormProgramFirmware(ImageFileName))
+                {
+                    Form.Show();
+                    Application.DoEvents();
 
-                Assert.Contains("\nFirmware after programming: TWN4_CKx312_STD 0102 (min. 0100), checksum ", Messages(Form));
-                Assert.EndsWith("Restarting: OK\nDone.", Messages(Form));
-                Assert.Equal(File.ReadAllBytes(ImageFileName), SimulatedReader.Read("Firmware.bix"));
+                    string Log = Messages(Form);
+                    Assert.Contains("\nFirmware before programming: " + Before + "\n", Log);
+                    string After = Log.Split('\n').Single(Line => Line.StartsWith("Firmware after programming: ")).Substring("Firmware after programming: ".Length);
+                    Assert.StartsWith("TWN4_CKx312_STD 0102 (min. 0100), checksum ", After);
+                    Assert.NotEqual(Before, After);
+                    Assert.EndsWith("Restarting: OK\nDone.", Log);
+                    Assert.Equal(File.ReadAllBytes(ImageFileName), SimulatedReader.Read("Firmware.bix"));
+                    Before = After;
+                }
             }
         }
 
@@ -88,8 +98,14 @@ namespace Dallatix.AppBlaster.Tests
             {
                 Form.Show();
                 Field<TextBox>(Form, "tbImage1").Text = WriteFile(WorkPath, "TWN4-BGM1XX (1.0.0).gbl", "GBLIMAGE\nVERSION 1.0.0\nEND\n");
-                Field<TextBox>(Form, "tbImage2").Text = WriteFile(WorkPath, "TWN4-BGM2XX (2.0.0).gbl", "GBLIMAGE\nVERSION 2.0.0\nEND\n");
+                Field<TextBox>(Form, "tbImage2").Text = Field<TextBox>(Form, "tbImage1").Text;
 
+                Click(Form, "btCheckProgram_Click");
+                Assert.Contains("Current BLE firmware: Unknown\n", Messages(Form));
+                Assert.Contains("Error: \r\nThe specified image is not compatible with the\r\ndetected BLE module (BGM2XX).", Messages(Form));
+                Assert.Null(SimulatedReader.Read("BLEModule.gbl"));
+
+                Field<TextBox>(Form, "tbImage2").Text = WriteFile(WorkPath, "TWN4-BGM2XX (2.0.0).gbl", "GBLIMAGE\nVERSION 2.0.0\nEND\n");
                 Click(Form, "btCheckProgram_Click");
                 Assert.EndsWith("BLE firmware after programming: 2.0.0\nDone.", Messages(Form));
 
@@ -105,6 +121,7 @@ namespace Dallatix.AppBlaster.Tests
             using (FormResetFileSystem Form = new FormResetFileSystem())
             {
                 Form.Show();
+                Assert.NotEmpty(Directory.GetFiles(SimulatedReader.PathOf("FileSystem")));
                 Form.ResetFileSystem();
                 Assert.EndsWith("Resetting file system: OK\nRestarting: OK\nDone.", Messages(Form));
                 Assert.Empty(Directory.GetFiles(SimulatedReader.PathOf("FileSystem")));
