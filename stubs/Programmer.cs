@@ -104,7 +104,7 @@ namespace Dallatix
         /// </summary>
         public void WriteInfoBlock(int Address, byte[] Data)
         {
-            if ((Data.Length > 0) && ((Data[0] == 0x20) || (Data[0] == 0x21))) throw new ApplicationException("The reader refuses the release code");
+            if ((Data.Length > 0) && ((Data[0] == AppBlaster.FormProgramOption.TYPE_CLEAR_FEATURES) || (Data[0] == AppBlaster.FormProgramOption.TYPE_SET_FEATURES))) throw new ApplicationException("The reader refuses the release code");
             byte[] Block = ReadInfoBlock(0, InfoBlockSize);
             Address = Math.Max(Address, new TWN4.InfoFlash(Block).UsedDataSpace);
             if (Address + Data.Length > InfoBlockSize) throw new ApplicationException("The info block is full");
