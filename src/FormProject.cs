@@ -368,12 +368,18 @@ namespace Dallatix.AppBlaster {
 				else {
 					bw.WriteInt(SheetAppTemplate.SheetType,"SheetType AppTemplate");
 					shAppTemplate.Serialize(bw);
-					bw.WriteInt(SheetTagTypeManager.SheetType,"SheetType TagTypeManager");
-					shTagTypeManager.Serialize(bw);
-					bw.WriteInt(SheetPrefixSuffix.SheetType,"SheetType PrefixSuffix");
-					shPrefixSuffix.Serialize(bw);
-					bw.WriteInt(SheetSignalling.SheetType,"SheetType Signalling");
-					shSignalling.Serialize(bw);
+					if (shTagTypeManager!=null) {
+						bw.WriteInt(SheetTagTypeManager.SheetType,"SheetType TagTypeManager");
+						shTagTypeManager.Serialize(bw);
+					}
+					if (shPrefixSuffix!=null) {
+						bw.WriteInt(SheetPrefixSuffix.SheetType,"SheetType PrefixSuffix");
+						shPrefixSuffix.Serialize(bw);
+					}
+					if (shSignalling!=null) {
+						bw.WriteInt(SheetSignalling.SheetType,"SheetType Signalling");
+						shSignalling.Serialize(bw);
+					}
 					bw.WriteInt(SheetOptions.SheetType,"SheetType Options");
 					shOptions.Serialize(bw);
 					bw.WriteInt(SheetSecurity.SheetType,"SheetType Security");
@@ -519,7 +525,7 @@ namespace Dallatix.AppBlaster {
 					// ConfiguredType. For two types with LF masks X and Y, the result is
 					// "TAGMASK(LFTAG_X) | TAGMASK(LFTAG_Y)".
 					string LFMask=(Stc.GetLFMask()!=null?Stc.GetLFMask():ct.LFMask);
-					if (LFMask!=null) {
+					if (!string.IsNullOrEmpty(LFMask)) {
 						if (tLFMask!="") tLFMask+=" | ";
 						tLFMask+="TAGMASK(LFTAG_"+LFMask+")";
 					}
@@ -533,11 +539,11 @@ namespace Dallatix.AppBlaster {
 					ITagDataReader Stc=(ITagDataReader)ct.Sheet;
 					string HFMask1=(Stc.GetHFMask1()!=null?Stc.GetHFMask1():ct.HFMask1);
 					string HFMask2=(Stc.GetHFMask2()!=null?Stc.GetHFMask2():ct.HFMask2);
-					if (HFMask1!=null) {
+					if (!string.IsNullOrEmpty(HFMask1)) {
 						if (tHFMask!="") tHFMask+=" | ";
 						tHFMask+="TAGMASK(HFTAG_"+HFMask1+")";
 					}
-					if (HFMask2!=null) {
+					if (!string.IsNullOrEmpty(HFMask2)) {
 						if (tHFMask!="") tHFMask+=" | ";
 						tHFMask+="TAGMASK(HFTAG_"+HFMask2+")";
 					}
@@ -687,7 +693,7 @@ namespace Dallatix.AppBlaster {
 						sw.WriteLine("{");
 					}
 					sw.WriteLine("    // ------ STEP 1: Test and read data from transponder ".PadRight(70,'-'));
-					// Unlike the header masks above, an empty string from the sheet means "no
+					// As with the header masks above, an empty string from the sheet means "no
 					// mask" here and does not fall back to the ConfiguredType mask. Only null
 					// falls back.
 					string LFMask=(stc.GetLFMask()!=null?(stc.GetLFMask()!=""?stc.GetLFMask():null):el.LFMask);

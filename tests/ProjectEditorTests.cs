@@ -309,6 +309,24 @@ namespace Dallatix.AppBlaster.Tests
             }
         }
 
+        /// <summary>
+        /// A configured PRIMION project has no transponder types, prefix/suffix or signalling.
+        /// </summary>
+        [Fact]
+        public void PRIMIONProjectSavesAndLoadsBack()
+        {
+            using (FormProject Project = new FormProject(new FormStart(), true))
+            {
+                ListBox lbTemplates = Project.shAppTemplate.lbAvailableTemplates;
+                lbTemplates.SelectedItem = lbTemplates.Items.Cast<ProjectTemplate>().Single(t => t.ToString().Contains("App Standard"));
+                ((ProjectTemplate)lbTemplates.SelectedItem).CustomType = ProjectTemplate.CustomTypes.PRIMION;
+                Click(Project.shAppTemplate, "btSelectTemplate_Click");
+                Assert.Equal(new[] { "Application Template", "General Options", "Device Security", "Version Information" }, NodeTexts(Project));
+                using (FormProject Loaded = new FormProject(new FormStart(), Save(Project, "PRIMION.abp")))
+                    Assert.Equal(NodeSheets(Field<TreeView>(Project, "tvTopics").Nodes), NodeSheets(Field<TreeView>(Loaded, "tvTopics").Nodes));
+            }
+        }
+
         [Fact]
         public void ProjectOfNewerVersionOrOtherFormatIsRefused()
         {
