@@ -121,6 +121,7 @@ namespace Dallatix.AppBlaster
             // bad name stops construction.
             this.LoadImages(ImagePathFileNames);
             this.LoadAppSource(AppSourcePathFileName);
+            this.TemplateDescription = this.CalcTemplateDescription();
         }
 
         public void LoadFromFile(String PathFileName)
