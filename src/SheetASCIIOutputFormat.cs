@@ -97,7 +97,7 @@ namespace Dallatix.AppBlaster
         {
             // The button always leaves at least one field. RemoveFields and Deserialize can still
             // empty the control.
-            if (tbcFields.TabPages.Count == 1)
+            if (tbcFields.TabPages.Count <= 1)
             {
                 fProject.Log.WriteLine("The last field cannot be removed");
                 return;
