@@ -109,10 +109,8 @@ namespace Dallatix.AppBlaster
       bool TemplateSelected = (this.ProjectTemplate != null);
       bw.WriteBool(TemplateSelected, "TemplateSelected");
 
-      if (!TemplateSelected)
-        return;
-
-      this.ProjectTemplate.Serialize(bw);
+      if (TemplateSelected)
+        this.ProjectTemplate.Serialize(bw);
 
       bw.AscendStructure();
     }
