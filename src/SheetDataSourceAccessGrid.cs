@@ -96,7 +96,7 @@ namespace Dallatix.AppBlaster
             // Offset (0 to 64) and Byte Count (1 to 32) go into the read command as they stand.
             sw.WriteLine(string.Format("    if (!DESFire_ReadData(CRYPTO_ENV0, 0, CardData, {0}, {1}, DESF_COMMSET_FULLY_ENC))", nudOffset.Value, nudByteCount.Value));
             sw.WriteLine("        return false;");
-            sw.WriteLine("    CardDataBitCnt = MIN(26, sizeof(CardData) * 8);");
+            sw.WriteLine(string.Format("    CardDataBitCnt = {0};", GetDataBitCount()));
             sw.WriteLine("    byte TXRX[32];");
             sw.WriteLine("    int RXByteCnt;");
             // After the read, a Deselect and then a proprietary last-command indicator are sent.

@@ -204,6 +204,20 @@ namespace Dallatix.AppBlaster.Tests
         }
 
         [Fact]
+        public void AccessGridReportsEveryByteItReads()
+        {
+            using (FormProject Project = NewProject(true, "Standard"))
+            {
+                AddType(Project, "AccessGrid");
+                SheetDataSourceAccessGrid Sheet = Field<TreeView>(Project, "tvTopics").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>())
+                    .SelectMany(n => n.Nodes.Cast<TreeNode>()).Select(n => n.Tag).OfType<SheetDataSourceAccessGrid>().Single();
+                Field<TextBox>(Sheet, "tbTCI").Text = "01 02 03";
+                Field<TextBox>(Sheet, "tbKey").Text = string.Join(" ", Enumerable.Repeat("00", 16));
+                Assert.Contains("CardData, 0, 4, DESF_COMMSET_FULLY_ENC))\n        return false;\n    CardDataBitCnt = 32;\n", Generate(Project));
+            }
+        }
+
+        [Fact]
         public void PACProjectGeneratesItsHandlersAndLEDMappingsAndLoadsBack()
         {
             using (FormProject Project = NewProject(true, "PAC"))
