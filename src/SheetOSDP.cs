@@ -769,7 +769,7 @@ namespace Dallatix.AppBlaster
             sw.WriteLine("        SET_OSDP_PARAMETER(false,SmartConfigNeedTamper,"   + (ckParameterizationTamperNeeded.Checked ? "true " : "false")                                                    + "),");
             sw.WriteLine("        // Misc");
             sw.WriteLine("        SET_OSDP_PARAMETER(" + (ckProxSensitivityEnabled.Checked      ? "true " : "false") + ",ProxLimit,"         + ((OSDPPercentItem)cbProxSensitivity.SelectedItem).ToCString()         + "),");
-            sw.WriteLine("        SET_OSDP_PARAMETER(" + (ckBrightnessControlEnabled.Checked    ? "true " : "false") + ",BrightSensitivity," + ((OSDPPercentItem)cbBrightSensitivity.SelectedItem).ToCString()       + "),");
+            sw.WriteLine("        SET_OSDP_PARAMETER(" + (ckBrightSensitivityEnabled.Checked    ? "true " : "false") + ",BrightSensitivity," + ((OSDPPercentItem)cbBrightSensitivity.SelectedItem).ToCString()       + "),");
             sw.WriteLine("        SET_OSDP_PARAMETER(" + (ckTagSearchModeEnabled.Checked        ? "true " : "false") + ",SearchOption,"      + ((OSDPTriggerItem)cbTagSearchMode.SelectedItem).ToCString()           + "),"); 
             sw.WriteLine("        SET_OSDP_PARAMETER(" + (ckTamperEnabledEnabled.Checked        ? "true " : "false") + ",TamperMode,"        + ((OSDPTamperModeItem)cbTamperEnabled.SelectedItem).ToCString()        + "),"); 
             sw.WriteLine("        SET_OSDP_PARAMETER(false,HCETimeout,0),"); 
