@@ -950,7 +950,7 @@ namespace Dallatix.AppBlaster
         /// <summary>
         /// Removes the selected mapping and moves the selection to the row now at that index, or to
         /// the previous row when the last one was removed. An emptied list leaves nothing selected.
-        /// The IDs of the rows that follow are not renumbered here.
+        /// The IDs of the rows that follow are renumbered to match their new positions.
         /// </summary>
         private void btDelete_Click(object sender, System.EventArgs e)
         {
@@ -962,6 +962,10 @@ namespace Dallatix.AppBlaster
 
             int i = lvLEDMapping.SelectedIndices[0];
             lvLEDMapping.Items.RemoveAt(i);
+            for (int j = i; j < lvLEDMapping.Items.Count; j++)
+            {
+                lvLEDMapping.Items[j].Text = j.ToString();
+            }
 
             if (i < lvLEDMapping.Items.Count)
             {
