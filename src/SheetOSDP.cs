@@ -1012,6 +1012,7 @@ namespace Dallatix.AppBlaster
             if (lvLEDMapping.SelectedIndices.Count == 0) { Log.WriteLine("Please select a LED mapping to be deleted"); return; }
             int Index = lvLEDMapping.SelectedIndices[0];
             lvLEDMapping.Items.RemoveAt(Index);
+            for (int i = Index; i < lvLEDMapping.Items.Count; i++) { lvLEDMapping.Items[i].Text = i.ToString(); }
             // After a removal, the row now at the same index is selected. If the last row was
             // removed, the new last row is selected instead. An empty list selects nothing.
             if (Index < lvLEDMapping.Items.Count) { lvLEDMapping.Items[Index].Selected = true; } else { if (Index == lvLEDMapping.Items.Count) { if (lvLEDMapping.Items.Count > 0) { lvLEDMapping.Items[Index - 1].Selected = true; } } }
