@@ -130,8 +130,6 @@ namespace Dallatix.AppBlaster
             return nudVersion1.Value.ToString() + nudVersion2.Value.ToString() + nudVersion3.Value.ToString();
         }
 
-        // AB#28166: Build issue and SiPass Image creation
-        // AB#28174: SiPass Image generation
         public static string ExtendSiPassFileName(string FileName, string AppVersion)
         {
             // Only ".bin" names are accepted, with a case-sensitive match. Any directory part is
@@ -170,7 +168,7 @@ namespace Dallatix.AppBlaster
             Temp = parts[0] + "_";
             if (fProject.shAppTemplate.ProjectTemplate.Images.Length == 1)
             { 
-                // AB#24705, don't append the second x in case of 1 target device
+                // Don't append the second x in case of 1 target device
                 Temp += parts[1];
             }
             else
@@ -232,7 +230,6 @@ namespace Dallatix.AppBlaster
             return GetImageFileBaseName() + ".sipass.bin";
         }
 
-        // AB#28174: SiPass Image generation
         public string GetSiPassImageFileName()
         {
             // The version is appended only to the SiPass names. The other outputs carry it only
@@ -249,7 +246,6 @@ namespace Dallatix.AppBlaster
             return GetAppFileBaseName() + ".sipass.bin"; 
         }
 
-        // AB#28174: SiPass Image generation
         public string GetSiPassAppFileName() 
         { 
             return ExtendSiPassFileName(GetSiPassAppInputFileName(), GetAppVersion()); 
