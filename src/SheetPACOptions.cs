@@ -340,7 +340,7 @@ namespace Dallatix.AppBlaster
                 // Two legacy flags fold into one mode. Disabled gives 0, enabled and active low
                 // gives 1, enabled and active high gives 2.
                 int TamperType = TamperEnabled ? (TamperActiveHigh ? 2 : 1) : 0;
-                cbTamperEnabled.SelectedIndex = cbTamperEnabled.FindStringExact((new PACTamperModeItem((int)TamperType)).ToString());
+                cbTamperEnabled.SelectedIndex = cbTamperEnabled.FindStringExact((new PACTamperModeItem(TamperType)).ToString());
 
                 cbTagTimeout.SelectedIndex = cbTagTimeout.FindStringExact((new TimeoutValue(CardTimeout)).ToString());
 
