@@ -29,7 +29,7 @@ namespace Dallatix.AppBlaster
             this.tAutoStart = new System.Windows.Forms.Timer(this.components);
             this.gbAction = new System.Windows.Forms.GroupBox();
             this.btDeactivate = new System.Windows.Forms.Button();
-            this.btProgramImage = new System.Windows.Forms.Button();
+            this.btProgramSecurityBlock = new System.Windows.Forms.Button();
             this.btReadStatus = new System.Windows.Forms.Button();
             this.gbSecurityBase = new System.Windows.Forms.GroupBox();
             this.btViewPasswords = new System.Windows.Forms.Button();
@@ -129,7 +129,7 @@ namespace Dallatix.AppBlaster
             this.gbAction.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.gbAction.Controls.Add(this.btDeactivate);
-            this.gbAction.Controls.Add(this.btProgramImage);
+            this.gbAction.Controls.Add(this.btProgramSecurityBlock);
             this.gbAction.Controls.Add(this.btReadStatus);
             this.gbAction.Location = new System.Drawing.Point(12, 338);
             this.gbAction.Name = "gbAction";
@@ -150,17 +150,17 @@ namespace Dallatix.AppBlaster
             this.btDeactivate.UseVisualStyleBackColor = false;
             this.btDeactivate.Click += new System.EventHandler(this.btDeactivate_Click);
             // 
-            // btProgramImage
+            // btProgramSecurityBlock
             // 
-            this.btProgramImage.BackColor = System.Drawing.Color.LightGreen;
-            this.btProgramImage.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btProgramImage.Location = new System.Drawing.Point(267, 40);
-            this.btProgramImage.Name = "btProgramImage";
-            this.btProgramImage.Size = new System.Drawing.Size(120, 40);
-            this.btProgramImage.TabIndex = 83;
-            this.btProgramImage.Text = "Program\r\nSecurity Block";
-            this.btProgramImage.UseVisualStyleBackColor = false;
-            this.btProgramImage.Click += new System.EventHandler(this.BtProgramSecurityBlock_Click);
+            this.btProgramSecurityBlock.BackColor = System.Drawing.Color.LightGreen;
+            this.btProgramSecurityBlock.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btProgramSecurityBlock.Location = new System.Drawing.Point(267, 40);
+            this.btProgramSecurityBlock.Name = "btProgramSecurityBlock";
+            this.btProgramSecurityBlock.Size = new System.Drawing.Size(120, 40);
+            this.btProgramSecurityBlock.TabIndex = 83;
+            this.btProgramSecurityBlock.Text = "Program\r\nSecurity Block";
+            this.btProgramSecurityBlock.UseVisualStyleBackColor = false;
+            this.btProgramSecurityBlock.Click += new System.EventHandler(this.BtProgramSecurityBlock_Click);
             // 
             // btReadStatus
             // 
@@ -359,7 +359,7 @@ namespace Dallatix.AppBlaster
         private System.Windows.Forms.GroupBox gbAction;
         private System.Windows.Forms.GroupBox gbSecurityBase;
         private System.Windows.Forms.Button btReadStatus;
-        private System.Windows.Forms.Button btProgramImage;
+        private System.Windows.Forms.Button btProgramSecurityBlock;
         private System.Windows.Forms.Button btDeactivate;
         private System.Windows.Forms.Button btViewPasswords;
         private System.Windows.Forms.Button button1;

@@ -289,17 +289,16 @@ namespace Dallatix.AppBlaster
                 sw.WriteLine("    CardDataByteCnt = ScanHexString(CardData,CardDataByteCnt);");
             sw.WriteLine("    CardDataBitCnt = CardDataByteCnt * 8;");
 
-            // Despite its name, this holds a bit count and is compared against CardDataBitCnt. 0
-            // accepts any non-empty pass ID.
-            int CardDataByteCnt = ((BitCountItem)cbIDByteCount.SelectedItem).BitCount;
-            if (CardDataByteCnt == 0)
+            // Compared against CardDataBitCnt. 0 accepts any non-empty pass ID.
+            int CardDataBitCount = ((BitCountItem)cbIDByteCount.SelectedItem).BitCount;
+            if (CardDataBitCount == 0)
             {
                 sw.WriteLine("    if (CardDataBitCnt == 0)");
                 sw.WriteLine("        return false;");
             }
             else
             {
-                sw.WriteLine(string.Format("    if (CardDataBitCnt != {0})", CardDataByteCnt));
+                sw.WriteLine(string.Format("    if (CardDataBitCnt != {0})", CardDataBitCount));
                 sw.WriteLine("        return false;");
             }
         }

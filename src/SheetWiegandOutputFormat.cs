@@ -442,12 +442,12 @@ namespace Dallatix.AppBlaster
       for (int i = 0; i < tbcFields.TabPages.Count; i++)
       {
         //systematic naming of the fields
-        TabPageWiegandOutputField oTabPage = (TabPageWiegandOutputField)tbcFields.TabPages[i].Controls[0];
+        TabPageWiegandOutputField oField = (TabPageWiegandOutputField)tbcFields.TabPages[i].Controls[0];
 
         // Pages are renamed and re-indexed by position after every add, remove or move.
         tbcFields.TabPages[i].Name = String.Format("page{0}", i);
         tbcFields.TabPages[i].TabIndex = i + 1;
-        oTabPage.UpdateControls();
+        oField.UpdateControls();
       }
 
       // Invalidate triggers a repaint, which recomputes BitWidth and redraws both rows.

@@ -323,34 +323,34 @@ namespace Dallatix.AppBlaster
         }
         // General handling of (min/max/exact) number of digits
         sw.WriteLine("    RemainingDigits = MaxCardStringLen - strlen(CardString);");
-        // Maximum stays 0 for Automatic and Maximum modes, so the default binary or hexadecimal
+        // MinimumDigits stays 0 for Automatic and Maximum modes, so the default binary or hexadecimal
         // padding below still applies to them.
-        int Maximum = 0;
+        int MinimumDigits = 0;
         if (rbDigAuto.Checked)
         {
           sw.WriteLine("    // Output all digits of the field");
-          Maximum = 0;  // No limit => All FieldBits are taken
+          MinimumDigits = 0;  // No limit => All FieldBits are taken
           sw.WriteLine("    MaxFieldDigits = RemainingDigits;");
           sw.WriteLine("    MinFieldDigits = 0;");
         }
         else if (rbDigMin.Checked)
         {
-          Maximum = (int)udDigits.Value;
-          sw.WriteLine("    // Minimum length of output is {0} digits", Maximum);
+          MinimumDigits = (int)udDigits.Value;
+          sw.WriteLine("    // Minimum length of output is {0} digits", MinimumDigits);
           sw.WriteLine("    MaxFieldDigits = RemainingDigits;");
-          sw.WriteLine("    MinFieldDigits = MIN(MaxFieldDigits, {0});", Maximum);
+          sw.WriteLine("    MinFieldDigits = MIN(MaxFieldDigits, {0});", MinimumDigits);
         }
         else if (rbDigExact.Checked)
         {
-          Maximum = (int)udDigits.Value;
-          sw.WriteLine("    // Length of output is exactly {0} digits", Maximum);
-          sw.WriteLine("    MaxFieldDigits = MIN(RemainingDigits, {0});", Maximum);
-          sw.WriteLine("    MinFieldDigits = MIN(MaxFieldDigits, {0});", Maximum);
+          MinimumDigits = (int)udDigits.Value;
+          sw.WriteLine("    // Length of output is exactly {0} digits", MinimumDigits);
+          sw.WriteLine("    MaxFieldDigits = MIN(RemainingDigits, {0});", MinimumDigits);
+          sw.WriteLine("    MinFieldDigits = MIN(MaxFieldDigits, {0});", MinimumDigits);
         }
         else if (rbDigMax.Checked)
         {
           sw.WriteLine("    // Maximum length of output is {0} digits", (int)(udDigits.Value));
-          Maximum = 0;
+          MinimumDigits = 0;
           sw.WriteLine("    MaxFieldDigits = MIN(RemainingDigits, {0});", (int)udDigits.Value);
           sw.WriteLine("    MinFieldDigits = 0;");
         }
@@ -405,12 +405,12 @@ namespace Dallatix.AppBlaster
             DefaultRadix = 16;
           }
 
-          if ((DefaultRadix == 2) && (Maximum == 0))
+          if ((DefaultRadix == 2) && (MinimumDigits == 0))
           { // Binary digits are default
             sw.WriteLine("    // By default, the number of digits of a binary number is set to the number of bits");
             sw.WriteLine("    MinFieldDigits = MAX(FieldBitCnt, MinFieldDigits);");
           }
-          else if ((DefaultRadix == 16) && (Maximum == 0))
+          else if ((DefaultRadix == 16) && (MinimumDigits == 0))
           { // Hexadecimal digits are default
             sw.WriteLine("    // By default, the number of digits of a hexadecimal number is a multiple of two");
             // Example: 20 bits give (20+7)/8*2 = 6 hexadecimal digits at least.
