@@ -6,7 +6,7 @@ namespace Dallatix.AppBlaster
     public class OSDPParameterizationTimeoutItem
     {
         public const uint NEVER = (uint)0;
-        public const uint ALWAYS = (uint)0xffffffff;
+        public const uint ALWAYS = 0xffffffff;
         public uint Value;
 
         public OSDPParameterizationTimeoutItem(uint Value)

@@ -14,8 +14,7 @@ namespace Dallatix.AppBlaster
 
         public override string ToString()
         {
-            string Result = string.Format("{0}", this.Value);
-            return Result;
+            return string.Format("{0}", this.Value);
         }
     }
 }

@@ -265,9 +265,7 @@ namespace Dallatix.AppBlaster
             }
             for (int i = 0; i < this.Images.Length; i++)
             {
-                // Images are read through the same reader cast to ByteStreamReader, so
-                // ProjectReader must derive from it.
-                this.Images[i] = new Image((ByteStreamReader)br);
+                this.Images[i] = new Image(br);
             }
             this.AppSourceFileName = br.ReadString();
             this.AppSourceData = br.ReadBytes(br.ReadInt());

@@ -173,8 +173,7 @@ namespace Dallatix.AppBlaster
     {
       void ShowCompatible(ProjectTemplate Template, bool IsCompatible)
       {
-        string S = IsCompatible ? "OK" : "Not compatible to this project.";
-        this.Log.WriteLine(S);
+        this.Log.WriteLine(IsCompatible ? "OK" : "Not compatible to this project.");
       }
 
       this.lbAvailableTemplates.Items.Clear();

@@ -147,7 +147,7 @@ namespace Dallatix.AppBlaster
 
       // The page is removed and reinserted one place left, then reselected so the same field stays
       // active.
-      TabPage oTabPage = (TabPage)tbcFields.TabPages[Index];
+      TabPage oTabPage = tbcFields.TabPages[Index];
       tbcFields.TabPages.RemoveAt(Index);
       Index--;
       tbcFields.TabPages.Insert(Index, oTabPage);

@@ -505,10 +505,9 @@ public class ProjectReader: ByteStreamReader, IDisposable
     FileVersion = ReadUInt();
     if (FileVersion < 7) throw new ApplicationException(
       "Unsupported file version");
-    string ProductName = CommonSettings.ProductName;
     if (FileVersion > ProjectWriter.NativeFileVersion) throw new ApplicationException(
       String.Format("Unsupported file version ({0}). Please use latest version of {1}.",
-        FileVersion, ProductName));
+        FileVersion, CommonSettings.ProductName));
     Encrypt = ReadBool();
     if (!Encrypt) return;
     byte[] DefaultKey = MD5.Create().ComputeHash(Encoding.ASCII.GetBytes(""));
