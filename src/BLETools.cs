@@ -112,7 +112,7 @@ namespace Dallatix.AppBlaster
                     Log.Write("Waiting for device: ");
                     // Gives the reader time to come back up after restarting into the new firmware
                     // before the port is reopened.
-                    System.Threading.Thread.Sleep(5000);
+                    System.Threading.Thread.Sleep(Settings.BLEWaitTimeAfterHardReset);
                     Log.WriteLine("OK");
 
                     Mod = new BLEModule(Settings.PortName, false);
@@ -127,7 +127,7 @@ namespace Dallatix.AppBlaster
                     try
                     {
                         Mod.BGMProt.DFUResetNormal();
-                        System.Threading.Thread.Sleep(1000);
+                        System.Threading.Thread.Sleep(Settings.BLEWaitTimeAfterSoftReset);
 
                         ModuleVersion = Mod.GetVersion();
                         Log.WriteLine(ModuleVersion);
@@ -207,7 +207,7 @@ namespace Dallatix.AppBlaster
                     Log.Write("BLE firmware after programming: ");
                     // Returns the module to normal mode so the new version can be read back.
                     Mod.BGMProt.DFUResetNormal();
-                    System.Threading.Thread.Sleep(1000);
+                    System.Threading.Thread.Sleep(Settings.BLEWaitTimeAfterSoftReset);
 
                     ModuleVersion = Mod.GetVersion();
                     Log.WriteLine(ModuleVersion);

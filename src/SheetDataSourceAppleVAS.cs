@@ -117,7 +117,7 @@ namespace Dallatix.AppBlaster
         /// </summary>
         public void GenerateDefinitions(StreamWriter sw, int NodeIndex)
         {
-            if(SheetType != 19)
+            if(SheetType != TagDesc.TYPE_APPLE_VAS)
                 throw new ApplicationException("Apple VAS, unknown mode of operation!");
         }
         public void GenerateVariables(StreamWriter sw, int NodeIndex)

@@ -139,7 +139,7 @@ namespace Dallatix.AppBlaster
         public void GenerateDefinitions(StreamWriter sw, int NodeIndex)
         {
             // Only SheetType 24 is handled; any other value stops code generation.
-            if (SheetType != 24)
+            if (SheetType != TagDesc.TYPE_GOOGLE_PAY)
                 throw new ApplicationException("Google Pay Smart Tap, unknown mode of operation!");
         }
 

@@ -80,7 +80,7 @@ namespace Dallatix.AppBlaster
 
         public void GenerateDefinitions(StreamWriter sw, int NodeIndex)
         {
-			if (SheetType != 22 /*KleverKey*/)
+			if (SheetType != TagDesc.TYPE_KLEVERKEY)
 			{
 				throw new ApplicationException("Unknown mode of operation!");
 			}
@@ -96,7 +96,7 @@ namespace Dallatix.AppBlaster
 
         public void GenerateSetParameter(StreamWriter sw, int NodeIndex)
         {
-			if (SheetType != 22 /*KleverKey*/)
+			if (SheetType != TagDesc.TYPE_KLEVERKEY)
 			{
 				throw new ApplicationException("Unknown mode of operation!");
 			}

@@ -138,7 +138,7 @@ namespace Dallatix.AppBlaster
         /// </summary>
         public void GenerateDefinitions(StreamWriter sw, int NodeIndex)
         {
-            if (SheetType != 13)
+            if (SheetType != TagDesc.TYPE_BLE_MODE_ORANGE_PACK_ID)
             {
                 throw new ApplicationException("Unknown mode of operation!");
             }
@@ -160,7 +160,7 @@ namespace Dallatix.AppBlaster
 
         public void GenerateSetParameter(StreamWriter sw, int NodeIndex)
         {
-            if (SheetType != 13)
+            if (SheetType != TagDesc.TYPE_BLE_MODE_ORANGE_PACK_ID)
             {
                 throw new ApplicationException("Unknown mode of operation!");
             }

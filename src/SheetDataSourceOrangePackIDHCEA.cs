@@ -114,7 +114,7 @@ namespace Dallatix.AppBlaster
         public void GenerateDefinitions(StreamWriter sw, int NodeIndex)
         {
             // Only sheet type 17 has generated definitions.
-            if (SheetType != 17)
+            if (SheetType != TagDesc.TYPE_HCEA_ORANGE_PACK_ID)
             {
                 throw new ApplicationException("Unknown mode of operation!");
             }

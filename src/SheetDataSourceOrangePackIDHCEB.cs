@@ -107,7 +107,7 @@ namespace Dallatix.AppBlaster
         /// </summary>
         public void GenerateDefinitions(StreamWriter sw, int NodeIndex)
         {
-            if(SheetType != 18)
+            if(SheetType != TagDesc.TYPE_HCEB_ORANGE_PACK_ID)
                 throw new ApplicationException("Unknown mode of operation!");
             sw.WriteLine();
             sw.WriteLine("#define PACKID_HCEB_CONTACTLESSID".PadRight(50) + Tools.ConvBytesToCHexString(ScanBytes("Service ID", cbContactlessID.Text, 4)));

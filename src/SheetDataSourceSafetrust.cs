@@ -79,7 +79,7 @@ namespace Dallatix.AppBlaster
 
         public void GenerateDefinitions(StreamWriter sw, int NodeIndex)
         {
-			if (SheetType != 21 /*SafetrustScan*/)
+			if (SheetType != TagDesc.TYPE_SAFETRUST)
 			{
 				throw new ApplicationException("Unknown mode of operation!");
 			}

@@ -83,7 +83,7 @@ namespace Dallatix.AppBlaster {
 
         public void GenerateDefinitions(System.IO.StreamWriter sw, int NodeIndex) {
             // Only sheet type 20 is accepted, and it writes no definitions.
-            if (SheetType != 20) {
+            if (SheetType != TagDesc.TYPE_TRANSACT) {
                 throw new System.ApplicationException("Transact, unknown mode of operation!");
             }
         }

@@ -372,7 +372,7 @@ namespace Dallatix.AppBlaster
 			lbActiveTagTypes.Items.Add(cfgType);
 
 			// Transact mode: enables all ASCII output checkboxes by default per field, we do not have enough space
-            if (SheetType == 20)
+            if (SheetType == TagDesc.TYPE_TRANSACT)
             {
                 foreach (TabPage tabPage in cfgType.shOutputFormatASCII.tbcFields.TabPages)
                 {
@@ -401,7 +401,7 @@ namespace Dallatix.AppBlaster
 
 				// Sheet type 13 is Orange PackID (BLE). The notice is logged before the type is
 				// added.
-				if (TagDesc.SheetType == 13)
+				if (TagDesc.SheetType == TagDesc.TYPE_BLE_MODE_ORANGE_PACK_ID)
 				{
 					Log.WriteLine();
 					Log.WriteLine("***** Attention ******");
