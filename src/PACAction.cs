@@ -54,12 +54,12 @@ namespace Dallatix.AppBlaster
             // fields.
             switch (pr.ReadInt())
             {
-                case 1: return new PACActionBeep(pr);
-                case 2: return new PACActionLEDOn(pr);
-                case 3: return new PACActionLEDOff(pr);
-                case 4: return new PACActionLEDBlink(pr);
-                case 5: return new PACActionBeepOn(pr);
-                case 6: return new PACActionBeepOff(pr);
+                case BEEP: return new PACActionBeep(pr);
+                case LEDON: return new PACActionLEDOn(pr);
+                case LEDOFF: return new PACActionLEDOff(pr);
+                case LEDBLINK: return new PACActionLEDBlink(pr);
+                case BEEPON: return new PACActionBeepOn(pr);
+                case BEEPOFF: return new PACActionBeepOff(pr);
             }
             // Any code other than 1 to 6 aborts loading with an exception.
             throw new System.ApplicationException("Found unknown action");

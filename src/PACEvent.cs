@@ -57,30 +57,29 @@ namespace Dallatix.AppBlaster
 
         public override string ToString()
         {
-            // Cases repeat the EVT_ constant values as literals, so a new event needs both a
-            // constant and a case here.
+            // A new event needs both a constant and a case here.
             switch(Type)
             {
-                case 1: return "Startup";
-                case 2: return "Restart";
-                case 3: return "Card invalid";
-                case 4: return "Card found";
-                case 5: return "Timeout";
-                case 6: return "Online";
-                case 7: return "Offline";
-                case 8: return "Tamper detect";
-                case 9: return "Firmware update";
-                case 10: return "Key pressed";
-                case 11: return "Enter pressed (#)";
-                case 12: return "Delete pressed (*)";
-                case 13: return "Wait for card scan";
-                case 14: return "Start smart config";
-                case 15: return "IN1 went high";
-                case 16: return "IN1 went low";
-                case 17: return "IN2 went high";
-                case 18: return "IN2 went low";
-                case 19: return "IN3 went high";
-                case 20: return "IN3 went low";
+                case EVT_STARTUP: return "Startup";
+                case EVT_RESTART: return "Restart";
+                case EVT_CARDINVALID: return "Card invalid";
+                case EVT_CARDFOUND: return "Card found";
+                case EVT_TIMEOUT: return "Timeout";
+                case EVT_ONLINE: return "Online";
+                case EVT_OFFLINE: return "Offline";
+                case EVT_TAMPER: return "Tamper detect";
+                case EVT_FIRMWAREUPDATE: return "Firmware update";
+                case EVT_KEYPRESS: return "Key pressed";
+                case EVT_ENTERKEY: return "Enter pressed (#)";
+                case EVT_DELETEKEY: return "Delete pressed (*)";
+                case EVT_WAITFORCARDSCAN: return "Wait for card scan";
+                case EVT_ENTERSMARTCONFIG: return "Start smart config";
+                case EVT_IN1WENTHIGH: return "IN1 went high";
+                case EVT_IN1WENTLOW: return "IN1 went low";
+                case EVT_IN2WENTHIGH: return "IN2 went high";
+                case EVT_IN2WENTLOW: return "IN2 went low";
+                case EVT_IN3WENTHIGH: return "IN3 went high";
+                case EVT_IN3WENTLOW: return "IN3 went low";
 
             }
             // Any code outside 1 to 20 shows as "Unknown" rather than failing.
