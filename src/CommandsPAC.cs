@@ -229,13 +229,13 @@ public class PACActionLEDOn: PACAction
         cbColor = form.AddLabelComboBox("Color:");
         // Color 0 is not offered here. It is the value LED Off sends and an allowed blink
         // off-color.
-        cbColor.Items.Add(new PACColor(1));
-        cbColor.Items.Add(new PACColor(2));
-        cbColor.Items.Add(new PACColor(3));
-        cbColor.Items.Add(new PACColor(4));
-        cbColor.Items.Add(new PACColor(5));
-        cbColor.Items.Add(new PACColor(6));
-        cbColor.Items.Add(new PACColor(7));
+        cbColor.Items.Add(new PACColor(PACColor.RED));
+        cbColor.Items.Add(new PACColor(PACColor.GREEN));
+        cbColor.Items.Add(new PACColor(PACColor.AMBER));
+        cbColor.Items.Add(new PACColor(PACColor.BLUE));
+        cbColor.Items.Add(new PACColor(PACColor.MAGENTA));
+        cbColor.Items.Add(new PACColor(PACColor.CYAN));
+        cbColor.Items.Add(new PACColor(PACColor.WHITE));
         TransferDataToControls();
         return ;
     }
@@ -290,7 +290,7 @@ public class PACActionLEDOff: PACAction
     {
         // Off is written as OSDP_LEDSet with color 0, so the firmware gets the same call as LED
         // On.
-        PACColor color = new PACColor(0);
+        PACColor color = new PACColor(PACColor.BLACK);
         sw.WriteLine(String.Format("    OSDP_LEDSet({0}, {1});", ParID.Value, color.GetCColorValue()));
     }
 
@@ -431,24 +431,24 @@ public class PACActionLEDBlink: PACAction
         for (i = 0; i < 10; i++)
             cbID.Items.Add(new PACLEDID(i));
         cbOnColor = form.AddLabelComboBox("Color \"On\":");
-        cbOnColor.Items.Add(new PACColor(1));
-        cbOnColor.Items.Add(new PACColor(2));
-        cbOnColor.Items.Add(new PACColor(3));
-        cbOnColor.Items.Add(new PACColor(4));
-        cbOnColor.Items.Add(new PACColor(5));
-        cbOnColor.Items.Add(new PACColor(6));
-        cbOnColor.Items.Add(new PACColor(7));
+        cbOnColor.Items.Add(new PACColor(PACColor.RED));
+        cbOnColor.Items.Add(new PACColor(PACColor.GREEN));
+        cbOnColor.Items.Add(new PACColor(PACColor.AMBER));
+        cbOnColor.Items.Add(new PACColor(PACColor.BLUE));
+        cbOnColor.Items.Add(new PACColor(PACColor.MAGENTA));
+        cbOnColor.Items.Add(new PACColor(PACColor.CYAN));
+        cbOnColor.Items.Add(new PACColor(PACColor.WHITE));
         cbOffColor = form.AddLabelComboBox("Color \"Off\":");
         // The off-color list adds 0, the value LED Off sends, so the LED can be dark between on
         // phases.
-        cbOffColor.Items.Add(new PACColor(0));
-        cbOffColor.Items.Add(new PACColor(1));
-        cbOffColor.Items.Add(new PACColor(2));
-        cbOffColor.Items.Add(new PACColor(3));
-        cbOffColor.Items.Add(new PACColor(4));
-        cbOffColor.Items.Add(new PACColor(5));
-        cbOffColor.Items.Add(new PACColor(6));
-        cbOffColor.Items.Add(new PACColor(7));
+        cbOffColor.Items.Add(new PACColor(PACColor.BLACK));
+        cbOffColor.Items.Add(new PACColor(PACColor.RED));
+        cbOffColor.Items.Add(new PACColor(PACColor.GREEN));
+        cbOffColor.Items.Add(new PACColor(PACColor.AMBER));
+        cbOffColor.Items.Add(new PACColor(PACColor.BLUE));
+        cbOffColor.Items.Add(new PACColor(PACColor.MAGENTA));
+        cbOffColor.Items.Add(new PACColor(PACColor.CYAN));
+        cbOffColor.Items.Add(new PACColor(PACColor.WHITE));
         cbOnTime = form.AddLabelComboBox("Blink On-Time:");
         cbOffTime = form.AddLabelComboBox("Blink Off-Time:");
         // Blink times run from 0 to 10 inclusive, unlike the beep's 1 to 9.

@@ -15,7 +15,7 @@ namespace Dallatix.AppBlaster
         {
             InitializeComponent();
 
-            cbColor.Items.Add(new PACColor(-1));
+            cbColor.Items.Add(new PACColor(PACColor.RGB));
             cbColor.Items.Add(new PACColor(PACColorCode.Red));
             cbColor.Items.Add(new PACColor(PACColorCode.Green));
             cbColor.Items.Add(new PACColor(PACColorCode.Orange));

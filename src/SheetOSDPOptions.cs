@@ -30,7 +30,7 @@ namespace Dallatix.AppBlaster
             SetItem(cbTermination, new PACOnOffItem(true), true, true);
 
             // RS-485 bias
-            SetItem(cbBias, new PACBiasTypeItem(-1), true, true);
+            SetItem(cbBias, new PACBiasTypeItem(PACBiasTypeItem.DIP), true, true);
             SetItem(cbBias, new PACBiasTypeItem((int)PACBiasType.Off), true, true);
             SetItem(cbBias, new PACBiasTypeItem((int)PACBiasType.On), true, true);
 
@@ -119,21 +119,21 @@ namespace Dallatix.AppBlaster
 
             // The default handlers are added in this order. Each event number (1, 4, 5, 6, 7,
             // 9–14) can have more than one handler, for example an LED action followed by a beep.
-            lvEvents.Items.Add(GetListViewItem(new PACEventHandler(new PACEvent(1/*CR_SM_GOOD*/), new PACActionLEDBlink((int)PACReaderLED.OSDP, 3, (int)PACLEDColor.DoNotSet, 5, 5))));
+            lvEvents.Items.Add(GetListViewItem(new PACEventHandler(new PACEvent(1/*CR_SM_GOOD*/), new PACActionLEDBlink((int)PACReaderLED.OSDP, PACColor.AMBER, (int)PACLEDColor.DoNotSet, 5, 5))));
             lvEvents.Items.Add(GetListViewItem(new PACEventHandler(new PACEvent(1/*CR_SM_GOOD*/), new PACActionBeep((int)PACReaderBuzzer.OSDP, 1, 1))));
-            lvEvents.Items.Add(GetListViewItem(new PACEventHandler(new PACEvent(4/*RLG*/), new PACActionLEDOn((int)PACReaderLED.OSDP, 2))));
+            lvEvents.Items.Add(GetListViewItem(new PACEventHandler(new PACEvent(4/*RLG*/), new PACActionLEDOn((int)PACReaderLED.OSDP, PACColor.GREEN))));
             lvEvents.Items.Add(GetListViewItem(new PACEventHandler(new PACEvent(4/*RLG*/), new PACActionBeep((int)PACReaderBuzzer.OSDP, 2, 1))));
             lvEvents.Items.Add(GetListViewItem(new PACEventHandler(new PACEvent(5/*RLR*/), new PACActionLEDOff((int)PACReaderLED.OSDP))));
-            lvEvents.Items.Add(GetListViewItem(new PACEventHandler(new PACEvent(6/*PIN_SM_PRESENT*/), new PACActionLEDOn((int)PACReaderLED.OSDP, 4))));
+            lvEvents.Items.Add(GetListViewItem(new PACEventHandler(new PACEvent(6/*PIN_SM_PRESENT*/), new PACActionLEDOn((int)PACReaderLED.OSDP, PACColor.BLUE))));
             lvEvents.Items.Add(GetListViewItem(new PACEventHandler(new PACEvent(6/*PIN_SM_PRESENT*/), new PACActionBeep((int)PACReaderBuzzer.OSDP, 3, 1))));
-            lvEvents.Items.Add(GetListViewItem(new PACEventHandler(new PACEvent(7/*PU*/), new PACActionLEDBlink((int)PACReaderLED.OSDP, 4, (int)PACLEDColor.DoNotSet, 5, 5))));
+            lvEvents.Items.Add(GetListViewItem(new PACEventHandler(new PACEvent(7/*PU*/), new PACActionLEDBlink((int)PACReaderLED.OSDP, PACColor.BLUE, (int)PACLEDColor.DoNotSet, 5, 5))));
             lvEvents.Items.Add(GetListViewItem(new PACEventHandler(new PACEvent(7/*PU*/), new PACActionBeep((int)PACReaderBuzzer.OSDP, 1, 1))));
-            lvEvents.Items.Add(GetListViewItem(new PACEventHandler(new PACEvent(9/*SELECT*/), new PACActionLEDBlink((int)PACReaderLED.OSDP, 1, 4, 2, 5))));
+            lvEvents.Items.Add(GetListViewItem(new PACEventHandler(new PACEvent(9/*SELECT*/), new PACActionLEDBlink((int)PACReaderLED.OSDP, PACColor.RED, PACColor.BLUE, 2, 5))));
             lvEvents.Items.Add(GetListViewItem(new PACEventHandler(new PACEvent(10/*PRESET_FIELD1_RET*/), new PACActionBeep((int)PACReaderBuzzer.OSDP, 1, 1))));
             lvEvents.Items.Add(GetListViewItem(new PACEventHandler(new PACEvent(11/*COP_BEFORE_WRITE*/), new PACActionBeep((int)PACReaderBuzzer.OSDP, 1, 1))));
             lvEvents.Items.Add(GetListViewItem(new PACEventHandler(new PACEvent(12/*COP_BEFORE_TRANSP*/), new PACActionBeep((int)PACReaderBuzzer.OSDP, 1, 1))));
-            lvEvents.Items.Add(GetListViewItem(new PACEventHandler(new PACEvent(13/*COP_BEFORE_PRESET*/), new PACActionLEDBlink((int)PACReaderLED.OSDP, 2, (int)PACLEDColor.DoNotSet, 5, 5))));
-            lvEvents.Items.Add(GetListViewItem(new PACEventHandler(new PACEvent(14/*PRESET_FIELD2*/), new PACActionLEDBlink((int)PACReaderLED.OSDP, 5, (int)PACLEDColor.DoNotSet, 5, 5))));
+            lvEvents.Items.Add(GetListViewItem(new PACEventHandler(new PACEvent(13/*COP_BEFORE_PRESET*/), new PACActionLEDBlink((int)PACReaderLED.OSDP, PACColor.GREEN, (int)PACLEDColor.DoNotSet, 5, 5))));
+            lvEvents.Items.Add(GetListViewItem(new PACEventHandler(new PACEvent(14/*PRESET_FIELD2*/), new PACActionLEDBlink((int)PACReaderLED.OSDP, PACColor.MAGENTA, (int)PACLEDColor.DoNotSet, 5, 5))));
 
             UpdateControls();
         }

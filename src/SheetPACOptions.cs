@@ -50,7 +50,7 @@ namespace Dallatix.AppBlaster
                 SetItem(cbBeeperVolume, new PACPercentItem(i), true, true);
             }
 
-            SetItem(cbParameterizationTimeout, new PACParameterizationTimeoutItem(0), true, true);
+            SetItem(cbParameterizationTimeout, new PACParameterizationTimeoutItem(PACParameterizationTimeoutItem.NEVER), true, true);
             SetItem(cbParameterizationTimeout, new PACParameterizationTimeoutItem(10000), true, true);
             SetItem(cbParameterizationTimeout, new PACParameterizationTimeoutItem(30000), true, true);
             SetItem(cbParameterizationTimeout, new PACParameterizationTimeoutItem(60000), true, true);
@@ -110,7 +110,7 @@ namespace Dallatix.AppBlaster
             SelectItem(cbBeeperVolume, new PACPercentItem(50));
             ckBeeperVolumeEnabled.Checked = true;
 
-            SelectItem(cbParameterizationTimeout, new PACParameterizationTimeoutItem(0));
+            SelectItem(cbParameterizationTimeout, new PACParameterizationTimeoutItem(PACParameterizationTimeoutItem.NEVER));
             ckParameterizationTamperNeeded.Checked = false;
 
             SelectItem(cbTagTimeout, new TimeoutValue(2000));
@@ -339,7 +339,7 @@ namespace Dallatix.AppBlaster
 
                 // Two legacy flags fold into one mode. Disabled gives 0, enabled and active low
                 // gives 1, enabled and active high gives 2.
-                int TamperType = TamperEnabled ? (TamperActiveHigh ? 2 : 1) : 0;
+                int TamperType = TamperEnabled ? (TamperActiveHigh ? PACTamperModeItem.INVERTED : PACTamperModeItem.ON) : PACTamperModeItem.OFF;
                 cbTamperEnabled.SelectedIndex = cbTamperEnabled.FindStringExact((new PACTamperModeItem(TamperType)).ToString());
 
                 cbTagTimeout.SelectedIndex = cbTagTimeout.FindStringExact((new TimeoutValue(CardTimeout)).ToString());
@@ -350,13 +350,13 @@ namespace Dallatix.AppBlaster
                 // No key gives 0. A key without a master key gives 1, and a key with a master key
                 // gives 5. The single stored key then goes into the SCBK box or the master key box
                 // to match.
-                int SecurityMode = UseKey ? (UseMasterKey ? 5 : 1) : 0;
+                int SecurityMode = UseKey ? (UseMasterKey ? PACSecurityModeItem.KEY_OPTION_INDIVIDUAL : PACSecurityModeItem.KEY_OPTION_FIXED) : PACSecurityModeItem.KEY_OPTION_NONE;
                 fProject.shOSDPOptions.cbSecurity.SelectedIndex = fProject.shOSDPOptions.cbSecurity.FindStringExact((new PACSecurityModeItem(SecurityMode)).ToString());
-                if (SecurityMode == 1)
+                if (SecurityMode == PACSecurityModeItem.KEY_OPTION_FIXED)
                 {
                     fProject.shOSDPOptions.cbSCBK.Text = SecurityKey ?? "";
                 }
-                else if (SecurityMode == 5)
+                else if (SecurityMode == PACSecurityModeItem.KEY_OPTION_INDIVIDUAL)
                 {
                     fProject.shOSDPOptions.cbMasterkey.Text = SecurityKey ?? "";
                 }
@@ -486,7 +486,7 @@ namespace Dallatix.AppBlaster
                 // Stored value 1 was the RAW keypad report option. It is replaced by KEYPAD, and a
                 // note is logged.
                 int t = pr.ReadInt();
-                if (t == 1)
+                if (t == PACKeypadReportOptionItem.KEYBOARD_REPORTOPTION_RAW)
                 {
                     t = (int)PACKeypadReportOptions.KEYPAD;
                     Log.WriteLine();

@@ -52,9 +52,9 @@ namespace Dallatix.AppBlaster
         public SheetTouchOptions(FormProject fProject) : base(fProject)
         {
             InitializeComponent();
-            cbKeypadMode.Items.Add(new PACKeypadOperatingModeItem(0));
-            cbKeypadMode.Items.Add(new PACKeypadOperatingModeItem(1));
-            cbKeypadMode.Items.Add(new PACKeypadOperatingModeItem(2));
+            cbKeypadMode.Items.Add(new PACKeypadOperatingModeItem(PACKeypadOperatingModeItem.KEYBOARD_MODE_OFF));
+            cbKeypadMode.Items.Add(new PACKeypadOperatingModeItem(PACKeypadOperatingModeItem.KEYBOARD_MODE_ON));
+            cbKeypadMode.Items.Add(new PACKeypadOperatingModeItem(PACKeypadOperatingModeItem.KEYBOARD_MODE_CARDFIRST));
             // Eleven steps, 0 to 100 in tens, so any brightness default passed to SelectItem must
             // be a multiple of ten or nothing matches.
             for (int i = 0; i <= 100; i += 10)
@@ -78,7 +78,7 @@ namespace Dallatix.AppBlaster
         #region public void SetDefault()
         public void SetDefault()
         {
-            SelectItem(cbKeypadMode, new PACKeypadOperatingModeItem(1));
+            SelectItem(cbKeypadMode, new PACKeypadOperatingModeItem(PACKeypadOperatingModeItem.KEYBOARD_MODE_ON));
             // Each Enabled box only marks the setting for inclusion; clearing them means defaults
             // are shown but not sent.
             ckKeypadModeEnabled.Checked = false;
@@ -115,7 +115,7 @@ namespace Dallatix.AppBlaster
                 // The options page's format-keypad-data box is usable only while keypad mode 1 is
                 // selected; the mode list is rebuilt in the constructor, so changing which index
                 // means 1 changes this rule.
-                fProject.shOSDPOptions.cbFormatKeypadData.Enabled = item.Value == 1;
+                fProject.shOSDPOptions.cbFormatKeypadData.Enabled = item.Value == PACKeypadOperatingModeItem.KEYBOARD_MODE_ON;
             }
             else
             {
