@@ -99,15 +99,15 @@ namespace Dallatix.AppBlaster
             // ids fall back to hex.
             int RadixId = br.ReadInt();
 
-            if (RadixId == 1)
+            if (RadixId == (int)FieldSettings.NumberBase.BINARY)
                 rbOutputBin.Checked = true;
-            else if (RadixId == 5)
+            else if (RadixId == (int)FieldSettings.NumberBase.OCTAL)
                 rbOutputOct.Checked = true;
-            else if (RadixId == 2)
+            else if (RadixId == (int)FieldSettings.NumberBase.DECIMAL)
                 rbOutputDec.Checked = true;
-            else if (RadixId == 3)
+            else if (RadixId == (int)FieldSettings.NumberBase.HEXADECIMAL)
                 rbOutputHex.Checked = true;
-            else if (RadixId == 4)
+            else if (RadixId == (int)FieldSettings.NumberBase.ASCII)
                 rbOutputASCII.Checked = true;
             else
                 rbOutputHex.Checked = true;
@@ -156,18 +156,18 @@ namespace Dallatix.AppBlaster
             bw.WriteInt((int)udBitCount.Value, "BitCount");
 
             // Hex (3) is the fallback when no format radio is checked.
-            int Radix = 3;
+            int Radix = (int)FieldSettings.NumberBase.HEXADECIMAL;
 
             if (rbOutputBin.Checked)
-                Radix = 1;
+                Radix = (int)FieldSettings.NumberBase.BINARY;
             else if (rbOutputOct.Checked)
-                Radix = 5;
+                Radix = (int)FieldSettings.NumberBase.OCTAL;
             else if (rbOutputDec.Checked)
-                Radix = 2;
+                Radix = (int)FieldSettings.NumberBase.DECIMAL;
             else if (rbOutputHex.Checked)
-                Radix = 3;
+                Radix = (int)FieldSettings.NumberBase.HEXADECIMAL;
             else if (rbOutputASCII.Checked)
-                Radix = 4;
+                Radix = (int)FieldSettings.NumberBase.ASCII;
 
             bw.WriteInt(Radix, "Radix");
 
