@@ -421,7 +421,7 @@ namespace Dallatix.AppBlaster
                 Log.WriteLine("OK");
 
                 // Cut off clear or set flag and length field
-                byte[] OptionsMask = Tools.CopyBytesFrom(ReleaseCode.TLV, 2, ReleaseCode.TLV.Length - 2 - 20 - 1);
+                byte[] OptionsMask = Tools.CopyBytesFrom(ReleaseCode.TLV, 2, ReleaseCode.TLV.Length - 2 - SHA1HASHSIZE - 1);
 
                 // Check which currently activated flags will be cleared
                 byte[] ClearMask = new byte[OptionsMask.Length];

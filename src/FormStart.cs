@@ -206,7 +206,7 @@ namespace Dallatix.AppBlaster
                 RecentProjectItem rpi = new RecentProjectItem(ProjectName, new System.EventHandler(tsmiLoadRecentProject_Click));
                 RecentProjects.DropDownItems.Insert(0, rpi);
                 // With four entries, a fifth new one pushes the oldest (last) entry out.
-                while (RecentProjects.DropDownItems.Count > 4)
+                while (RecentProjects.DropDownItems.Count > Settings.RECENTLY_COUNT)
                 {
                     RecentProjects.DropDownItems.RemoveAt(RecentProjects.DropDownItems.Count - 1);
                 }

@@ -407,16 +407,16 @@ namespace Dallatix.AppBlaster
             int Val = GetLED(cb);
             switch (Val)
             {
-                case 1:	sw.WriteLine("    CompLEDOff({0}LED);", Color);
+                case LEDValue.LED_ITEM_OFF:	sw.WriteLine("    CompLEDOff({0}LED);", Color);
                         break;
-                case 2:	sw.WriteLine("    CompLEDOn({0}LED);", Color);
+                case LEDValue.LED_ITEM_ON:	sw.WriteLine("    CompLEDOn({0}LED);", Color);
                         break;
                 // Blink is emitted after On, so the LED starts lit. The two 500 values are the
                 // arguments written to the firmware call.
-                case 3:	sw.WriteLine("    CompLEDOn({0}LED);", Color);
+                case LEDValue.LED_ITEM_BLINK:	sw.WriteLine("    CompLEDOn({0}LED);", Color);
                         sw.WriteLine("    CompLEDBlink({0}LED,500,500);", Color);
                         break;
-                case 4:	sw.WriteLine("    CompLEDToggle({0}LED);", Color);
+                case LEDValue.LED_ITEM_TOGGLE:	sw.WriteLine("    CompLEDToggle({0}LED);", Color);
                         break;
             }
         }
@@ -427,45 +427,45 @@ namespace Dallatix.AppBlaster
         /// </summary>
         private void GenerateNoise(StreamWriter sw, ComboBox cbVolume, ComboBox cbBeep)
         {
-            if (GetBeep(cbBeep)==0 || GetVolume(cbVolume)==0) return;
+            if (GetBeep(cbBeep)==BeepValue.BEEP_NONE || GetVolume(cbVolume)==0) return;
             sw.WriteLine("    SetVolume({0});", GetVolume(cbVolume));
             switch (GetBeep(cbBeep))
             {
-                case 1: sw.WriteLine("    BeepLow();");
+                case BeepValue.BEEP_LOW: sw.WriteLine("    BeepLow();");
                         break;
-                case 2: sw.WriteLine("    BeepHigh();");
+                case BeepValue.BEEP_HIGH: sw.WriteLine("    BeepHigh();");
                         break;
-                case 3: sw.WriteLine("    BeepLow();");
+                case BeepValue.BEEP_LOWLOW: sw.WriteLine("    BeepLow();");
                         sw.WriteLine("    BeepLow();");
                         break;
-                case 4: sw.WriteLine("    BeepHigh();");
+                case BeepValue.BEEP_HIGHHIGH: sw.WriteLine("    BeepHigh();");
                         sw.WriteLine("    BeepHigh();");
                         break;
-                case 5: sw.WriteLine("    BeepLow();");
+                case BeepValue.BEEP_LOWHIGH: sw.WriteLine("    BeepLow();");
                         sw.WriteLine("    BeepHigh();");
                         break;
-                case 6: sw.WriteLine("    BeepHigh();");
+                case BeepValue.BEEP_HIGHLOW: sw.WriteLine("    BeepHigh();");
                         sw.WriteLine("    BeepLow();");
                         break;
-                case 7: sw.WriteLine("    BeepLow();");
+                case BeepValue.BEEP_LOWLOWLOW: sw.WriteLine("    BeepLow();");
                         sw.WriteLine("    BeepLow();");
                         sw.WriteLine("    BeepLow();");
                         break;
-                case 8: sw.WriteLine("    BeepLow();");
+                case BeepValue.BEEP_LOWHIGHLOW: sw.WriteLine("    BeepLow();");
                         sw.WriteLine("    BeepHigh();");
                         sw.WriteLine("    BeepLow();");
                         break;
-                case 9: sw.WriteLine("    BeepHigh();");
+                case BeepValue.BEEP_HIGHLOWHIGH: sw.WriteLine("    BeepHigh();");
                         sw.WriteLine("    BeepLow();");
                         sw.WriteLine("    BeepHigh();");
                         break;
-                case 10: sw.WriteLine("    BeepHigh();");
+                case BeepValue.BEEP_HIGHHIGHHIGH: sw.WriteLine("    BeepHigh();");
                         sw.WriteLine("    BeepHigh();");
                         sw.WriteLine("    BeepHigh();");
                         break;
                 // Each >>= 1 halves the volume for the next beep. With a volume of 80, the four
                 // beeps use 80, 40, 20 and 10.
-                case 11:sw.WriteLine("    int Volume = GetVolume();");
+                case BeepValue.BEEP_ECHO:sw.WriteLine("    int Volume = GetVolume();");
                         sw.WriteLine("    Beep(Volume,BEEP_FREQUENCY_HIGH,100,200);");
                         sw.WriteLine("    Volume >>= 1;");
                         sw.WriteLine("    Beep(Volume,BEEP_FREQUENCY_HIGH,100,200);");
@@ -476,7 +476,7 @@ namespace Dallatix.AppBlaster
                         break;
                 // Saves the current volume, because the fixed volumes in the Beep calls below
                 // override it. It is restored at the end.
-                case 12:sw.WriteLine(    "    int OldVolume = GetVolume();");
+                case BeepValue.BEEP_CRAZY:sw.WriteLine(    "    int OldVolume = GetVolume();");
                         sw.WriteLine("    int vol;");
                         sw.WriteLine("    int freq = 5000;");
                         // vol steps 40, 34, 28, 22, 16, 10, 4, giving seven beeps. freq drops 50
