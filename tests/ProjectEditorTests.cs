@@ -115,6 +115,15 @@ namespace Dallatix.AppBlaster.Tests
             return Project;
         }
 
+        /// <summary>
+        /// The one sheet of type T below the project's transponder types.
+        /// </summary>
+        static T TypeSheet<T>(FormProject Project)
+        {
+            return Field<TreeView>(Project, "tvTopics").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>())
+                .SelectMany(n => n.Nodes.Cast<TreeNode>()).Select(n => n.Tag).OfType<T>().Single();
+        }
+
         static void AddType(FormProject Project, string Name)
         {
             Field<ListBox>(Project.shTagTypeManager, "lbCategory").SelectedIndex = 0;
@@ -196,8 +205,7 @@ namespace Dallatix.AppBlaster.Tests
             using (FormProject Project = NewProject(true, "Standard"))
             {
                 AddType(Project, "MIFARE DESFire");
-                SheetDataSourceDESFire Sheet = Field<TreeView>(Project, "tvTopics").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>())
-                    .SelectMany(n => n.Nodes.Cast<TreeNode>()).Select(n => n.Tag).OfType<SheetDataSourceDESFire>().Single();
+                SheetDataSourceDESFire Sheet = TypeSheet<SheetDataSourceDESFire>(Project);
                 Field<CheckBox>(Sheet, "ckReadSafely").Checked = true;
                 Assert.Equal(56, ((BitCountItem)Field<ComboBox>(Sheet, "cbBitCount").SelectedItem).BitCount);
             }
@@ -209,8 +217,7 @@ namespace Dallatix.AppBlaster.Tests
             using (FormProject Project = NewProject(true, "Standard"))
             {
                 AddType(Project, "AccessGrid");
-                SheetDataSourceAccessGrid Sheet = Field<TreeView>(Project, "tvTopics").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>())
-                    .SelectMany(n => n.Nodes.Cast<TreeNode>()).Select(n => n.Tag).OfType<SheetDataSourceAccessGrid>().Single();
+                SheetDataSourceAccessGrid Sheet = TypeSheet<SheetDataSourceAccessGrid>(Project);
                 Field<TextBox>(Sheet, "tbTCI").Text = "01 02 03";
                 Field<TextBox>(Sheet, "tbKey").Text = string.Join(" ", Enumerable.Repeat("00", 16));
                 Assert.Contains("CardData, 0, 4, DESF_COMMSET_FULLY_ENC))\n        return false;\n    CardDataBitCnt = 32;\n", Generate(Project));
